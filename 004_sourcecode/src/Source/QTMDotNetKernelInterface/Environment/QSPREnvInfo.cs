@@ -1,0 +1,10 @@
+using System;
+
+namespace RALNOZA.QTMDotNetKernelInterface
+{
+    [AttributeUsage(AttributeTargets.Property)]
+    public class QSPREnvInfo:Attribute
+    {
+        public QSPREnvInfo() { }
+    }
+}

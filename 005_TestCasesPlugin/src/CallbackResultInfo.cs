@@ -1,0 +1,8 @@
+namespace RALNOZA.QTMInterface
+{
+    public struct CallbackResultInfo
+    {
+        public bool Result;
+        public object Message;
+    }
+}

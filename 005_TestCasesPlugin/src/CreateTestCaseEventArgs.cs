@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void CreateTestCaseHandler(object sender, CreateTestCaseEventArgs e);
+}

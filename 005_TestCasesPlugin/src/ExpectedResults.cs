@@ -1,0 +1,8 @@
+namespace RALNOZA.QTMInterface
+{
+    public enum ExpectedResults
+    {
+        Pass,
+        Fail
+    }
+}

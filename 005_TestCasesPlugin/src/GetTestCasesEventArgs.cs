@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void GetTestCasesEventHandler(object sender, GetTestCasesEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace RALNOZA.QTMInterface
+{
+    public enum HTMLCommand
+    {
+        HTML_NAVIGATE,
+        HTML_REFRESH
+    }
+}

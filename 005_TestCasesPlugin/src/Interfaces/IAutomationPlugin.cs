@@ -1,0 +1,7 @@
+namespace RALNOZA.QTMInterface.Interfaces
+{
+    public interface IAutomationPlugin
+    {
+        void OnTestMessageRecieved(object message);
+    }
+}

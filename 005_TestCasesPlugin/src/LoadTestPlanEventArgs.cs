@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void LoadTestPlanEventHandler(object sender, LoadTestPlanEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void ParameterChangedHandler(object sender, ParamChangedEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace RALNOZA.QTMInterface
+{
+    public enum PrintMsgOptions
+    {
+        HeaderInfo,
+        RowInfo,
+        FilterColInfo
+    }
+}

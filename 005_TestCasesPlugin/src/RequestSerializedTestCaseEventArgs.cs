@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void RequestSerializedTestCaseEventHandler(object sender, SerializeTestCaseEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void SendMenuMessageEventHandler(object sender, SendMenuMessageEventArgs e);
+}

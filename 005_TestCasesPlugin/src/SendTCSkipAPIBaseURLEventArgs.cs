@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void SendTCSkipAPIBaseURLEventHandler(object sender, SendTCSkipAPIBaseURLEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace RALNOZA.QTMInterface
+{
+    public enum SetupTeardownType
+    {
+        Neither,
+        Setup,
+        TearDown
+    }
+}

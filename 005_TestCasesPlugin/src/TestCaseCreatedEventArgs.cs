@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{
+    public delegate void TestCaseCreatedEventHandler(object sender, TestCaseCreatedEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace RALNOZA.QTMInterface
+{ 
+    public delegate void TestPlanCreatedEventHandler(object sender, TestPlanCreatedEventArgs e);
+}

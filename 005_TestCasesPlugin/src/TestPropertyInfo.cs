@@ -1,0 +1,10 @@
+namespace RALNOZA.QTMInterface
+{
+    public struct TestPropertyInfo
+    {
+        public string testIndex;
+        public string propertyName;
+        public object value;
+        public bool convertToString;
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace RALNOZA.QTMInterface
+{
+    public delegate void PropSubmitClickHandler(object sender, EventArgs e);
+}
