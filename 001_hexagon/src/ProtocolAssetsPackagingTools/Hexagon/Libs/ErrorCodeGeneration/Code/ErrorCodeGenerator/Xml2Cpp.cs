@@ -39,9 +39,9 @@ namespace ErrorCodeGenerator
 
       public Xml2Cpp(string workingPath)
       {
-         mFullPath2Xml = workingPath + "\\" +XML_FILENAME;
-         mFullPath2Source = workingPath + "\\" +SOURCE_FILENAME;         
-         mFullPath2Header = workingPath + "\\" +HEADER_FILENAME;
+         mFullPath2Xml = Path.Combine(workingPath, XML_FILENAME);
+         mFullPath2Source = Path.Combine(workingPath, SOURCE_FILENAME);         
+         mFullPath2Header = Path.Combine(workingPath, HEADER_FILENAME);
       }
 
       public void RunAutoGen()
