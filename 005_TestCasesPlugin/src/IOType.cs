@@ -12,6 +12,8 @@ namespace RALNOZA.QTMInterface
         // - General data that is obtained as an output from a test.
         Output=1,
         // - General data that indicates monitoring information about a test.
-        Monitor=2
+        Monitor=2,
+        // - General data that is used both as an input to and an output from a test.
+        Both=3
     }
 }

@@ -378,19 +378,19 @@ namespace RALNOZA.QTMDotNetKernelInterface
       {
         eventsSetup = true;
 
-        StaticMapper.GetDebugMessageObject(null).OnClearAllDebugMsg += new DotNetClearAllEventHandler(ENV_DebugMessage_OnClearAllDebugMsg);
-        StaticMapper.GetDebugMessageObject(null).OnClearDebugMsg += new DotNetClearEventHandler(ENV_DebugMessage_OnClearDebugMsg);
-        StaticMapper.GetDebugMessageObject(null).OnCustomMsg += new DotNetCustomMessageEventHandler(ENV_DebugMessage_OnCustomMsg);
-        StaticMapper.GetDebugMessageObject(null).OnGenericMsg += new DotNetGenericMessageEventHandler(ENV_DebugMessage_OnGenericMsg);
-        StaticMapper.GetDebugMessageObject(null).OnGenericParamMsg += new DotNetGenericParamMessageEventHandler(ENV_DebugMessage_OnGenericParamMsg);
-        StaticMapper.GetDebugMessageObject(null).OnHTMLWindowMsg += new DotNetHTMLWindowEventHandler(ENV_DebugMessage_OnHTMLWindowMsg);
-        StaticMapper.GetDebugMessageObject(null).OnPrintDebug += new DotNetPrintDebugEventHandler(ENV_DebugMessage_OnPrintDebug);
-        StaticMapper.GetDebugMessageObject(null).OnSaveAllDebugMsg += new DotNetSaveAllEventHandler(ENV_DebugMessage_OnSaveAllDebugMsg);
-        StaticMapper.GetDebugMessageObject(null).OnSaveDebugMsg += new DotNetSaveEventHandler(ENV_DebugMessage_OnSaveDebugMsg);
-        StaticMapper.GetDebugMessageObject(null).OnTextOut += new DotNetTextOutEventHandler(ENV_DebugMessage_OnTextOut);
-        StaticMapper.GetDebugMessageObject(null).OnTpl2WindowMsg += new DotNetTpl2WindowEventHandler(ENV_DebugMessage_OnTpl2WindowMsg);
-        StaticMapper.GetDebugMessageObject(null).OnSetDebugWindowInFocus += new SetDebugWindowInFocusEventHandler(ENV_DebugMessage_OnSetDebugWindowInFocus);
-        StaticMapper.GetDebugMessageObject(null).OnRemoveDebugWindow += new RemoveDebugWindowEventHandler(ENV_DebugMessage_OnRemoveDebugWindow);
+        StaticMapper.GetDebugMessageObject(null).OnClearAllDebugMsg += new Environment.DotNetClearAllEventHandler(ENV_DebugMessage_OnClearAllDebugMsg);
+        StaticMapper.GetDebugMessageObject(null).OnClearDebugMsg += new Environment.DotNetClearEventHandler(ENV_DebugMessage_OnClearDebugMsg);
+        StaticMapper.GetDebugMessageObject(null).OnCustomMsg += new Environment.DotNetCustomMessageEventHandler(ENV_DebugMessage_OnCustomMsg);
+        StaticMapper.GetDebugMessageObject(null).OnGenericMsg += new Environment.DotNetGenericMessageEventHandler(ENV_DebugMessage_OnGenericMsg);
+        StaticMapper.GetDebugMessageObject(null).OnGenericParamMsg += new Environment.DotNetGenericParamMessageEventHandler(ENV_DebugMessage_OnGenericParamMsg);
+        StaticMapper.GetDebugMessageObject(null).OnHTMLWindowMsg += new Environment.DotNetHTMLWindowEventHandler(ENV_DebugMessage_OnHTMLWindowMsg);
+        StaticMapper.GetDebugMessageObject(null).OnPrintDebug += new Environment.DotNetPrintDebugEventHandler(ENV_DebugMessage_OnPrintDebug);
+        StaticMapper.GetDebugMessageObject(null).OnSaveAllDebugMsg += new Environment.DotNetSaveAllEventHandler(ENV_DebugMessage_OnSaveAllDebugMsg);
+        StaticMapper.GetDebugMessageObject(null).OnSaveDebugMsg += new Environment.DotNetSaveEventHandler(ENV_DebugMessage_OnSaveDebugMsg);
+        StaticMapper.GetDebugMessageObject(null).OnTextOut += new Environment.DotNetTextOutEventHandler(ENV_DebugMessage_OnTextOut);
+        StaticMapper.GetDebugMessageObject(null).OnTpl2WindowMsg += new Environment.DotNetTpl2WindowEventHandler(ENV_DebugMessage_OnTpl2WindowMsg);
+        StaticMapper.GetDebugMessageObject(null).OnSetDebugWindowInFocus += new Environment.SetDebugWindowInFocusEventHandler(ENV_DebugMessage_OnSetDebugWindowInFocus);
+        StaticMapper.GetDebugMessageObject(null).OnRemoveDebugWindow += new Environment.RemoveDebugWindowEventHandler(ENV_DebugMessage_OnRemoveDebugWindow);
       }
     }
 

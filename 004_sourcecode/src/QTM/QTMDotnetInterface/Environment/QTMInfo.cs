@@ -147,7 +147,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                     object data;
                     env.GlobalVariable.GetGlobalVariableObject("CurrentTestDetails", out data);
                     MsgData msg = (MsgData)data;
-                    ArrayList paramlist = msg.ParamResult;
+                    ArrayList paramlist = (ArrayList)msg.ParamResult;
                     foreach (ParamValue pv in paramlist)
                     {
                         paramtable[pv.ParamName] = pv;
@@ -258,7 +258,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
         public ArrayList GetAdditionalOutputParamaters()
         {
             MsgData msgData = GetCurrentTestDetailsMsg();
-            ArrayList paramList = msgData.ParamResult;
+            ArrayList paramList = (ArrayList)msgData.ParamResult;
             ArrayList dynamicParams = new ArrayList();
             foreach (ParamValue pv in paramList)
             {
@@ -416,7 +416,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
         public void SetAdditionalOutputParamaters(List<ParamValue> parameters)
         {
             MsgData msgData = GetCurrentTestDetailsMsg();
-            ArrayList paramList = msgData.ParamResult;
+            ArrayList paramList = (ArrayList)msgData.ParamResult;
 
             //Clean params & also cleans the already existing dynamic parameters.
             if (paramList != null) foreach (var p in ((ArrayList)paramList.Clone()))

@@ -8,13 +8,13 @@ namespace RALNOZA.QTMDotNetKernelInterface
         private static string defaultKey = null; //QTM will not execute any of the Setup step more than once. Hence SetDotNetEnvironment method will get called only once. Yet, add this safe check to this key is populated only for the first time
 
         //Debug Message
-        private static Dictionary<string, DebugMessage> DebugMessageMap = new Dictionary<string, DebugMessage>();
+        private static Dictionary<string, Environment.DebugMessage> DebugMessageMap = new Dictionary<string, Environment.DebugMessage>();
 
         //Gobal Variable
-        private static Dictionary<string, GlobalVariable> GlobalVariableMap = new Dictionary<string, GlobalVariable>();
+        private static Dictionary<string, Environment.GlobalVariable> GlobalVariableMap = new Dictionary<string, Environment.GlobalVariable>();
 
         //QTM Info
-        private static Dictionary<string, QTMInfo> QTMInfoMap = new Dictionary<string, QTMInfo>();
+        private static Dictionary<string, Environment.QTMInfo> QTMInfoMap = new Dictionary<string, Environment.QTMInfo>();
 
         internal static void SetupStaticEnv(QSPREnvironment qsprEnv)
         {
@@ -44,7 +44,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
 
         #region DebugMessage static accessors
 
-        private static void AddDebugMessageObject(string key, DebugMessage debugMsgObj)
+        private static void AddDebugMessageObject(string key, Environment.DebugMessage debugMsgObj)
         {
             if (!DebugMessageMap.ContainsKey(key))
             {
@@ -52,9 +52,9 @@ namespace RALNOZA.QTMDotNetKernelInterface
             }
         }
 
-        internal static DebugMessage GetDebugMessageObject(string key=null)
+        internal static Environment.DebugMessage GetDebugMessageObject(string key=null)
         {
-            DebugMessage dMsgObj = null;
+            Environment.DebugMessage dMsgObj = null;
 
             if (key==null)
             {
@@ -72,7 +72,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
 
         #region GlobalVariable static accessors
 
-        private static void AddGlobalVariableObject(string key, GlobalVariable gvObj)
+        private static void AddGlobalVariableObject(string key, Environment.GlobalVariable gvObj)
         {
             if (!GlobalVariableMap.ContainsKey(key))
             {
@@ -80,9 +80,9 @@ namespace RALNOZA.QTMDotNetKernelInterface
             }
         }
 
-        internal static GlobalVariable GetGlobalVariableObject(string key = null)
+        internal static Environment.GlobalVariable GetGlobalVariableObject(string key = null)
         {
-            GlobalVariable gVObj = null;
+            Environment.GlobalVariable gVObj = null;
 
             if (key == null)
             {
@@ -100,7 +100,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
 
         #region QTMInfo static accessors
 
-        private static void AddQTMInfoObject(string key, QTMInfo qtmInfoObj)
+        private static void AddQTMInfoObject(string key, Environment.QTMInfo qtmInfoObj)
         {
             if (!QTMInfoMap.ContainsKey(key))
             {
@@ -108,9 +108,9 @@ namespace RALNOZA.QTMDotNetKernelInterface
             }
         }
 
-        internal static QTMInfo GetQTMInfoObject(string key = null)
+        internal static Environment.QTMInfo GetQTMInfoObject(string key = null)
         {
-            QTMInfo qtmInfoObj = null;
+            Environment.QTMInfo qtmInfoObj = null;
             
             if (key == null)
             {                

@@ -93,11 +93,11 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
             {
                 if (IsHeader)
                 {
-                    this.OnPrintDebug.Invoke(debugWindowName, PrintMsgOptions.Header, Values);
+                    this.OnPrintDebug.Invoke(debugWindowName, PrintMsgOptions.HeaderInfo, Values);
                 }
                 else
                 {
-                    this.OnPrintDebug.Invoke(debugWindowName, PrintMsgOptions.Data, Values);
+                    this.OnPrintDebug.Invoke(debugWindowName, PrintMsgOptions.RowInfo, Values);
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
         {
             if (this.OnPrintDebug != null)
             {
-                this.OnPrintDebug.Invoke(debugWindowName, PrintMsgOptions.Filter, new string[] { ColumnHeaderName });
+                this.OnPrintDebug.Invoke(debugWindowName, PrintMsgOptions.FilterColInfo, new string[] { ColumnHeaderName });
             }
         }
 
@@ -132,7 +132,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                     SystemTime = DateTime.Now
                 };
                 Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.PrintMsg, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.PrintMessage, info);
             }
         }
 
@@ -144,7 +144,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                     SaveFileName = fileName
                 };
                 Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.Save, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.SaveToTPL2, info);
             }
         }
 
@@ -211,7 +211,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
         {
             if (this.OnHTMLWindowMsg != null)
             {
-                this.OnHTMLWindowMsg.Invoke("HTML", HTMLCommand.Navigate, URL);
+                this.OnHTMLWindowMsg.Invoke("HTML", HTMLCommand.HTML_NAVIGATE, URL);
             }
         }
 
