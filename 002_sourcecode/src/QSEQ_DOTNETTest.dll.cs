@@ -64,7 +64,7 @@ namespace QSEQ_TestRecord
                             }
                         }                        
                     }
-                    maxNumofRfPath= maxNumofPathList.Max();
+                    maxNumofRfPath= maxNumofPathList.DefaultIfEmpty(0).Max();
                     m_isAllPathSupportedinSeq = true;
                 }
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QSEQ_TestRecord_Schema;
-using QSEQTestRecordClient;
 using QSEQ_Sequence_Schema;
 
 namespace QSEQ_TestRecord

@@ -295,7 +295,7 @@ namespace QSEQ_TestRecord {
                                 break;
                             }
                         case DynamicSource.DlPowerLevel:
-                            if (this.m_measureAbstractValue[this.m_measureIter].MeasureSensitivity && (currTechSeq.testMode == QSEQTestRecordTestPlanTechSequenceTestMode.FTM)) {
+                            if (this.m_measureAbstractValue[this.m_measureIter].MeasureSensitivity && (currTechSeq.testMode == TestModeType.FTM)) {
                                 continue;
                             } else {
                                 attrValue = this.m_measureAbstractValue[this.m_measureIter].DlPowerLevel.value;
@@ -304,7 +304,7 @@ namespace QSEQ_TestRecord {
 
                             break;
                         case DynamicSource.DlBerSensLevel:
-                            if (!this.m_measureAbstractValue[this.m_measureIter].MeasureSensitivity || (currTechSeq.testMode != QSEQTestRecordTestPlanTechSequenceTestMode.FTM)) {
+                            if (!this.m_measureAbstractValue[this.m_measureIter].MeasureSensitivity || (currTechSeq.testMode != TestModeType.FTM)) {
                                 continue;
                             } else {
                                 attrValue = this.m_measureAbstractValue[this.m_measureIter].DlBerSensLevel.value;
@@ -527,7 +527,7 @@ namespace QSEQ_TestRecord {
                             attrList[idx].enabled = this.m_measureAbstractValue[this.m_measureIter].MeasurePcde && !skipUpdate && enableMaxPathTest;
                             continue;
                         case DynamicSource.MeasureRxLevel:
-                            if (currTechSeq.rxSelfTest == QSEQTestRecordTestPlanTechSequenceRxSelfTest.OFF) {
+                            if (currTechSeq.rxSelfTest == RxSelfTest.Off) {
                                 attrList[idx].enabled = this.m_measureAbstractValue[this.m_measureIter].MeasureRxLevel && !skipUpdate;
                             } else {
                                 // RXLEV self test mode when testmode is set to "ON",
@@ -668,7 +668,7 @@ namespace QSEQ_TestRecord {
                             break;
                         case DynamicSource.SelectiveSample:
                             attrValue = this.m_measureAbstractValue[this.m_measureIter].SelectiveSample.value;
-                            attrList[idx].enabled = this.m_measureAbstractValue[0].SelectiveSample.enabled && !skipUpdate;
+                            attrList[idx].enabled = this.m_measureAbstractValue[this.m_measureIter].SelectiveSample.enabled && !skipUpdate;
                             if ("0" == attrValue) {
                                 attrList[idx].enabled = false;
                             }

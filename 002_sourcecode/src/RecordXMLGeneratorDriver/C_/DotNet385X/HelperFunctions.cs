@@ -55,6 +55,11 @@ namespace QSEQ_TestRecord_Schema
             value = setValue ? "TRUE" : "FALSE";
         }
 
+        public bool GetBoolValue()
+        {
+            return value == "TRUE";
+        }
+
         public void SetIntString(int setValue)
         {
             enabled = true;

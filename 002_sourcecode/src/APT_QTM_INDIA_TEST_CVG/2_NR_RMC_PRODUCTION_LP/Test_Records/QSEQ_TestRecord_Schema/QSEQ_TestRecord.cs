@@ -54,10 +54,10 @@ namespace QSEQ_TestRecord_Schema {
             BandStruct.enabled = true;
             BandStruct.rxChains[0] = HelperFunctions.GetEnumFromXmlString<RxChains>(configBandRxChains);
             if (configPowerClass != null)
-                BandStruct.powerClassOverride[0] = (PowerClassNumberString)System.Enum.Parse(typeof(PowerClassNumberString), configPowerClass);
+                BandStruct.powerClassOverride = new PowerClassNumberString[] { (PowerClassNumberString)System.Enum.Parse(typeof(PowerClassNumberString), configPowerClass) };
 
             if(configSubBand != null)
-                BandStruct.subBand[0] = (SubBand)System.Enum.Parse(typeof(SubBand), configSubBand);
+                BandStruct.subBand = new SubBand[] { (SubBand)System.Enum.Parse(typeof(SubBand), configSubBand) };
 
             System.Collections.Generic.List<QSEQTestRecordTestPlanTechSequenceBandSectionGroupID> SectionGroupStructList = new System.Collections.Generic.List<QSEQTestRecordTestPlanTechSequenceBandSectionGroupID>();
             QSEQTestRecordTestPlanTechSequenceBandSectionGroupID SectionGroupStruct = new QSEQTestRecordTestPlanTechSequenceBandSectionGroupID();

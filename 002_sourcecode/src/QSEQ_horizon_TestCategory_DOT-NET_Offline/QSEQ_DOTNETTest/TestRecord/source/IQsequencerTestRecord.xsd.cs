@@ -27,11 +27,11 @@ namespace QSEQ_TestRecord_Schema {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public QSEQTestRecordTestPlanTechSequenceTestMode testMode;
+        public TestModeType testMode;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public QSEQTestRecordTestPlanTechSequenceTriggerType triggerType;
+        public TriggerType triggerType;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -51,8 +51,8 @@ namespace QSEQ_TestRecord_Schema {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(QSEQTestRecordTestPlanTechSequenceTxSelfTest.OFF)]
-        public QSEQTestRecordTestPlanTechSequenceTxSelfTest txSelfTest;
+        [System.ComponentModel.DefaultValueAttribute(TxSelfTest.Off)]
+        public TxSelfTest txSelfTest;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -60,8 +60,8 @@ namespace QSEQ_TestRecord_Schema {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute(QSEQTestRecordTestPlanTechSequenceRxSelfTest.OFF)]
-        public QSEQTestRecordTestPlanTechSequenceRxSelfTest rxSelfTest;
+        [System.ComponentModel.DefaultValueAttribute(RxSelfTest.Off)]
+        public RxSelfTest rxSelfTest;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -332,11 +332,11 @@ namespace QSEQ_TestRecord_Schema {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://com.talvavan.qsc/2002/09/qsubtesterrecord")]
     public partial class QSEQTestRecordTestPlanTechSequenceResultsParsing {
         
-        private decimal[] textField;
+        private string textField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlTextAttribute()]
-        public decimal[] Text {
+        public string Text {
             get {
                 return this.textField;
             }
@@ -555,6 +555,7 @@ namespace QSEQ_TestRecord_Schema {
         private string nameField;
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
         [System.Xml.Serialization.XmlElementAttribute("False", typeof(object), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [System.Xml.Serialization.XmlElementAttribute("True", typeof(object), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public object Item {
@@ -602,7 +603,7 @@ namespace QSEQ_TestRecord_Schema {
         
         private DynamicSource sourceField;
         
-        private QSEQTestRecordTestPlanTechSequenceTestMode whenTestModeField;
+        private TestModeType whenTestModeField;
         
         private bool whenTestModeFieldSpecified;
         
@@ -641,7 +642,7 @@ namespace QSEQ_TestRecord_Schema {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public QSEQTestRecordTestPlanTechSequenceTestMode whenTestMode {
+        public TestModeType whenTestMode {
             get {
                 return this.whenTestModeField;
             }
