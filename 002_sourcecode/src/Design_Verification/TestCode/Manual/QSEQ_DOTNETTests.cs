@@ -154,7 +154,7 @@ namespace QSEQ_DOTNETTest
         static extern byte fnQSEQ_RunCumulatedSequence(
             [Out] out Byte sequenceRunError,
             [Out] out Byte sequenceTestFailed,
-            [Out, MarshalAs(UnmanagedType.LPArray, SizeConst = 1000)] byte[] errMessage,
+            [MarshalAs(UnmanagedType.LPArray, SizeConst = 1000)] byte[] errMessage,
             [In] ushort msgStrLength);
 
         [DllImport(qseqDLLName, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
@@ -890,7 +890,7 @@ namespace QSEQ_DOTNETTest
                 {
                     Directory.CreateDirectory(outputSequenceFilePath);
                 }
-                string outputSequenceXMLFileName = outputSequenceFilePath + "\\QSEQ_TxRxPathInfo.xpath";
+                string outputSequenceXMLFileName = Path.Combine(outputSequenceFilePath, "QSEQ_TxRxPathInfo.xpath");
                 XmlSerializer Qseqserializer = new XmlSerializer(typeof(QSEQ_RFpaths_Schema.QSEQTestRFpath));
                 Stream fileStreamObj = new FileStream(outputSequenceXMLFileName, FileMode.Create);
                 Qseqserializer.Serialize(fileStreamObj, testRecord.m_PathConfigObj);
@@ -1051,7 +1051,7 @@ namespace QSEQ_DOTNETTest
             string dir_currTree = Path.GetDirectoryName(currTreeFileName);
             if (!inputFileName.Contains(":\\") && !inputFileName.Contains(@"\\"))
             {
-                inputFileName = dir_currTree + "\\" + inputFileName;
+                inputFileName = Path.Combine(dir_currTree, inputFileName);
             }
         }
 
@@ -1475,9 +1475,9 @@ namespace QSEQ_DOTNETTest
                 {
                     storagePath = ReplaceDutFolder(storagePath);
 
-                    if (storagePath.Substring(storagePath.Length - 1, 1) != "\\")
+                    if (storagePath.Substring(storagePath.Length - 1, 1) != Path.DirectorySeparatorChar.ToString())
                     {
-                        storagePath = storagePath + "\\";
+                        storagePath = storagePath + Path.DirectorySeparatorChar;
                     }
                 }
                 else if (currTreeFileName.Length > 0)
@@ -1569,7 +1569,7 @@ namespace QSEQ_DOTNETTest
                     {
                         Directory.CreateDirectory(TempDir);
                     }
-                    string logFileName = TempDir + "\\logFileList.txt";
+                    string logFileName = Path.Combine(TempDir, "logFileList.txt");
                     StreamWriter outputFile = System.IO.File.AppendText(logFileName);
 
                     string fileNames = System.Text.Encoding.ASCII.GetString(outputFileNames);
@@ -1707,11 +1707,11 @@ namespace QSEQ_DOTNETTest
 
             if (index >= 0)//found the string
             {
-                if (index >= 1 && originalString[index - 1] == '\\')//remove the preceding back slash
+                if (index >= 1 && originalString[index - 1] == Path.DirectorySeparatorChar)//remove the preceding back slash
                 {
                     int startingFrom = index - 1;
 
-                    if (index >= 2 && originalString[index - 2] == '\\')//remove 2 preceding back slash
+                    if (index >= 2 && originalString[index - 2] == Path.DirectorySeparatorChar)//remove 2 preceding back slash
                     {
                         startingFrom = index - 2;
                     }
@@ -1726,7 +1726,7 @@ namespace QSEQ_DOTNETTest
                 {
                     if ((dut_index.Length > 0) && (Convert.ToInt32(dut_index) != 0))
                     {
-                        folderString = "\\DUT_" + dut_index;
+                        folderString = Path.DirectorySeparatorChar + "DUT_" + dut_index;
                     }
                 }
                 path = originalString.Substring(0, index) + folderString + originalString.Substring(index + dutFolderString.Length);
