@@ -160,8 +160,10 @@ namespace Tests
             Assert.Contains("Had Duration of Execution: 734", log.ToString());
             Assert.Contains("The ms Duration set in sequence is: 500", log.ToString());
 
-            File.WriteAllText(Path.Combine(logs, "20260101_QMSL.txt"), "STATUS ID=3, DUR=10, OVERRUN FLAG=0\n");
-            Assert.True(tests.CheckForOverrun(logs));
+            string cleanLogs = Path.Combine(folder, "clean");
+            Directory.CreateDirectory(cleanLogs);
+            File.WriteAllText(Path.Combine(cleanLogs, "20260102_QMSL.txt"), "STATUS ID=3, DUR=10, OVERRUN FLAG=0\n");
+            Assert.True(tests.CheckForOverrun(cleanLogs));
         }
     }
 }

@@ -1380,6 +1380,7 @@ namespace QSEQ_DOTNETTest
                     string line_previous = "";
 
                     logFile.BaseStream.Position = 0;
+                    logFile.DiscardBufferedData();
 
                     string logLine;
                     bool bFound = false;
@@ -1399,6 +1400,7 @@ namespace QSEQ_DOTNETTest
                     }
 
                     logFile.BaseStream.Position = 0;
+                    logFile.DiscardBufferedData();
                     
                     while ((logLine = logFile.ReadLine()) != null)
                     {
@@ -1414,6 +1416,7 @@ namespace QSEQ_DOTNETTest
                      }
 
                     logFile.BaseStream.Position = 0;
+                    logFile.DiscardBufferedData();
 
                     while ((logLine = logFile.ReadLine()) != null)
                     {
