@@ -15,24 +15,11 @@ namespace Tests
     /// LoadTestRecord (with the all-path query to the simulated phone) and RunAllSequencesByTech as the QTM host runs them,
     /// and the path rules of RFPathHelperFunctions.
     /// </summary>
-    public class AllPathTests : IDisposable
+    public class AllPathTests : QSEQHost
     {
-        readonly QSPREnvironment env = new QSPREnvironment("allpath");
-        readonly StringWriter log = new StringWriter();
-        readonly QSEQ_DOTNETTests tests;
-        readonly string folder = ProgramRunner.NewTempFolder();
-
         public AllPathTests()
         {
-            env.DebugMessage.OnTextOut += (window, text, level) => log.WriteLine("[" + window + "] " + text);
             env.GlobalVariable.SetGlobalVariable("TreeFileName", Path.Combine(folder, "tree.xml"));
-            tests = new QSEQ_DOTNETTests(env);
-            tests.CloseQSEQAllResources();
-        }
-
-        public void Dispose()
-        {
-            ((IDisposable)tests).Dispose();
         }
 
         // The test record of the data folder, copied beside the tree with its LTE TX sequence SRS triggered

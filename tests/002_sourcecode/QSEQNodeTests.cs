@@ -2,35 +2,15 @@ using System;
 using System.IO;
 using QSEQ_DOTNETTest;
 using QSEQ_RFpaths_Schema;
-using RALNOZA.QTMDotNetKernelInterface.Environment;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The QSEQ test nodes run as the QTM host example runs them: one QSPREnvironment, the [QTMTestClass] built with it
-    /// once, the engine stand-in behind it, and what the test writes to its debug windows collected.
+    /// The session, repository and sequence nodes of QSEQ_DOTNETTests, run as the QTM host runs them.
     /// </summary>
-    public class QSEQNodeTests : IDisposable
+    public class QSEQNodeTests : QSEQHost
     {
-        readonly QSPREnvironment env = new QSPREnvironment("qseq");
-        readonly StringWriter log = new StringWriter();
-        readonly QSEQ_DOTNETTests tests;
-        readonly string folder = ProgramRunner.NewTempFolder();
-
-        public QSEQNodeTests()
-        {
-            env.DebugMessage.OnTextOut += (window, text, level) => log.WriteLine("[" + window + "] " + text);
-            env.DebugMessage.OnHTMLWindowMsg += (window, command, url) => log.WriteLine("[" + window + "] " + command + " " + url);
-            tests = new QSEQ_DOTNETTests(env);
-            tests.CloseQSEQAllResources();
-        }
-
-        public void Dispose()
-        {
-            ((IDisposable)tests).Dispose();
-        }
-
         string NewFile(string name, string text)
         {
             string path = Path.Combine(folder, name);
