@@ -14,7 +14,8 @@ namespace QTMHost
     /// its debug windows, sets the given global variables, constructs the [QTMTestClass] class once and runs the
     /// test tree's nodes in order, printing each return value and out parameter.
     /// Usage: QTMHost.exe TEST_DLL TREE_FILE [NAME=VALUE ...]
-    /// A tree file holds one node a line: the method name, then its input arguments, each after a '|'.
+    /// A tree file holds one node a line: the method name, then its input arguments, each after a '|'; the arguments left
+    /// off at the end take their [QTMParameter] default values.
     /// </summary>
     class Program
     {
@@ -50,7 +51,7 @@ namespace QTMHost
         static void RunNode(object tests, string[] node)
         {
             string[] inputs = node.Skip(1).ToArray();
-            MethodInfo method = tests.GetType().GetMethods().First(m => m.Name == node[0] && m.GetParameters().Count(p => !p.IsOut) == inputs.Length);
+            MethodInfo method = tests.GetType().GetMethods().First(m => m.Name == node[0] && m.GetParameters().Count(p => !p.IsOut) >= inputs.Length);
             ParameterInfo[] parameters = method.GetParameters();
             object[] arguments = new object[parameters.Length];
             int input = 0;
@@ -59,7 +60,10 @@ namespace QTMHost
                 if (!parameters[i].IsOut)
                 {
                     Type type = parameters[i].ParameterType;
-                    arguments[i] = type.IsEnum ? Enum.Parse(type, inputs[input++]) : Convert.ChangeType(inputs[input++], type, CultureInfo.InvariantCulture);
+                    string text = input < inputs.Length ? inputs[input] : method.GetCustomAttributes(typeof(QTMParameter), false)
+                        .Cast<QTMParameter>().First(attribute => attribute.ArgumentName == parameters[i].Name).DefaultValue;
+                    input++;
+                    arguments[i] = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
                 }
             }
 
