@@ -34,9 +34,12 @@ namespace Tests
             return source;
         }
 
-        bool LoadTestRecord(string recordFile, string output, bool allPaths, UInt16 detectBand = 1)
+        // the record's plan RFVFS_ALLTECH_MP, user defined or (with testPlan) named
+        bool LoadTestRecord(string recordFile, string output, bool allPaths, UInt16 detectBand = 1,
+            QSEQ_DOTNETTests.TestRecordTestPlans testPlan = QSEQ_DOTNETTests.TestRecordTestPlans.USER_DEFINED)
         {
-            return tests.LoadTestRecord(QSEQ_DOTNETTests.TestRecordTestPlans.USER_DEFINED, "RFVFS_ALLTECH_MP", recordFile, "", "", true, false, output,
+            string userDefinedTestPlan = testPlan == QSEQ_DOTNETTests.TestRecordTestPlans.USER_DEFINED ? "RFVFS_ALLTECH_MP" : "";
+            return tests.LoadTestRecord(testPlan, userDefinedTestPlan, recordFile, "", "", true, false, output,
                 TestRecordInterface.OverrideSelfTestMode.NoOverride, TestRecordInterface.OverrideUEPowerClass.NoOverride, TestRecordInterface.RxTriggerUsage.Supplementary,
                 allPaths, 60, -1, ConnMode.QPST, TxRxTechnology.LTE, TxRxCalibrationAction.Calibration, TxRxRFMPathType.All_Path_Type,
                 false, true, QSEQ_DOTNETTests.Technology.LTE, detectBand, "");
@@ -80,7 +83,7 @@ namespace Tests
         public void RunAllSequencesByTechRunsTheListedBandsOrAll()
         {
             CopyRecord();
-            Assert.True(LoadTestRecord("TestRecord.xml", Path.Combine(folder, "out"), false), log.ToString());
+            Assert.True(LoadTestRecord("TestRecord.xml", Path.Combine(folder, "out"), false, 1, QSEQ_DOTNETTests.TestRecordTestPlans.RFVFS_ALLTECH_MP), log.ToString());
             byte[] runError, testFailed;
 
             Assert.True(tests.RunAllSequencesByTech(QSEQ_DOTNETTests.Technology.LTE, "-1", out runError, out testFailed));
