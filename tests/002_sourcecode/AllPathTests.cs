@@ -113,6 +113,7 @@ namespace Tests
             Assert.False(LoadTestRecord("TestRecord.xml", folder, true, 20));
             Assert.Contains("Current DUT is not HE target", log.ToString());
             Assert.False(File.Exists(Path.Combine(folder, "QSEQ_TxRxPathInfo.xpath")));
+            Assert.True(LoadTestRecord("TestRecord.xml", folder, true), log.ToString()); // the phone is connected again
         }
 
         // One band of paths: (path ID, RFM device, calibration action, path type, associated Rx path IDs)

@@ -44,6 +44,8 @@ namespace Tests
             string config = NewFile("config.xml", "<QSEQDeviceConfig/>");
             string logFolder, loadingLog, xml;
 
+            // a start that failed is tried again
+            Assert.False(tests.StartQSEQSession(Path.Combine(folder, "missing.xml"), folder, "loading.txt", out logFolder, out loadingLog));
             Assert.True(tests.StartQSEQSession(config, Path.Combine(folder, "logs", "%DUT_FOLDER%"), "loading.txt", out logFolder, out loadingLog));
             Assert.Equal(Path.Combine(folder, "logs", "DUT_2"), logFolder);
             Assert.Equal(Path.Combine(logFolder, "loading.txt"), loadingLog);
@@ -107,8 +109,9 @@ namespace Tests
             Assert.False(tests.RunQSEQSequence("", out runError, out failed));
 
             Assert.True(tests.StopQSEQSession(true, false, true, out xml));
-            Assert.True(File.Exists(Path.Combine(storage, Path.GetFileName(xml))));
-            Assert.False(File.Exists(xml));
+            Assert.Equal(Path.Combine(storage, Path.GetFileName(xml)), xml);
+            Assert.True(File.Exists(xml));
+            Assert.False(File.Exists(Path.Combine(logFolder, Path.GetFileName(xml))));
             env.GlobalVariable.GetGlobalVariable("SUBERRORCODE", out subError);
             Assert.Equal("1", subError);
             env.GlobalVariable.GetGlobalVariable("SUBERRORSTRING", out subError);

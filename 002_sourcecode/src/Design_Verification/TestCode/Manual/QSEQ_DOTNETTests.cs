@@ -506,7 +506,6 @@ namespace QSEQ_DOTNETTest
                 this.GlobalQSEQRepositoryPut("TreeFileName", currTreeFileName);
 
                 if (!initialRun) return true;
-                initialRun = false;
 
                 byte[] errMessage = new byte[qseqMaxStringBufferSize];
                 this.qsprLoggingCB = new LoggingToConsoleCB(this.QSPR_LoggingToConsoleCB);
@@ -522,6 +521,10 @@ namespace QSEQ_DOTNETTest
                 if (fnQSEQ_StartSession(deviceConfigFileName, logBaseFolder, loadingLogFileName, this.qsprLoggingCB, errMessage, qseqMaxStringBufferSize) == 0)
                 {
                     retval = false;
+                }
+                else
+                {
+                    initialRun = false;
                 }
                 byte[] _logBaseFolderName_out = new byte[qseqMaxStringBufferSize];
                 if (fnQSEQ_GetLogBaseFolderName(_logBaseFolderName_out, qseqMaxStringBufferSize) == 0)
@@ -585,7 +588,6 @@ namespace QSEQ_DOTNETTest
                 this.GlobalQSEQRepositoryPut("TreeFileName", currTreeFileName);
 
                 if (!initialRun) return true;
-                initialRun = false;
 
                 byte[] errMessage = new byte[qseqMaxStringBufferSize];
                 this.qsprLoggingCB = new LoggingToConsoleCB(this.QSPR_LoggingToConsoleCB);
@@ -599,6 +601,10 @@ namespace QSEQ_DOTNETTest
                 if (fnQSEQ_StartSessionV2(technology, this.qsprLoggingCB, errMessage, qseqMaxStringBufferSize) == 0)
                 {
                     retval = false;
+                }
+                else
+                {
+                    initialRun = false;
                 }
                 byte[] _logBaseFolderName_out = new byte[qseqMaxStringBufferSize];
                 if (fnQSEQ_GetLogBaseFolderName(_logBaseFolderName_out, qseqMaxStringBufferSize) == 0)
@@ -663,7 +669,6 @@ namespace QSEQ_DOTNETTest
                 this.GlobalQSEQRepositoryPut("TreeFileName", currTreeFileName);
 
                 if (!initialRun) return true;
-                initialRun = false;
 
                 byte[] errMessage = new byte[qseqMaxStringBufferSize];
                 this.qsprLoggingCB = new LoggingToConsoleCB(this.QSPR_LoggingToConsoleCB);
@@ -678,6 +683,10 @@ namespace QSEQ_DOTNETTest
                 if (fnQSEQ_StartDefaultSession(logBaseFolder, loadingLogFileName, this.qsprLoggingCB, errMessage, qseqMaxStringBufferSize) == 0)
                 {
                     retval = false;
+                }
+                else
+                {
+                    initialRun = false;
                 }
 
                 byte[] _logBaseFolderName_out = new byte[qseqMaxStringBufferSize];
@@ -798,13 +807,15 @@ namespace QSEQ_DOTNETTest
                     break;
                 default:
                     this.Env.DebugMessage.Write("Error", "\n Unsupported Tech[" + DetectTech + "] Detect Band[" + DetectBand + "].", TraceLevel.Verbose);
-                    break;
+                    return false;
             }
             byte _status = fnQSEQ_DetectPhoneStatus(phoneHandle, (UInt16)DetectTechID, (UInt16)DetectBand);
             if (_status == 0)
             {
                 //Release the phone resource before return.
                 fnQSEQ_DisconnectServer(phoneHandle);
+                phoneHandle = 0;
+                PhoneInitialized = false;
                 this.Env.DebugMessage.Write("Log", "\n *******Error:Current DUT is not HE target.Cannot query path info in Test Record. ********", TraceLevel.Verbose);
                 return false;
             }
@@ -869,6 +880,8 @@ namespace QSEQ_DOTNETTest
                 {
                     this.Env.DebugMessage.Write("Log", "\n *******Query Path information failed ********", TraceLevel.Verbose);
                     fnQSEQ_DisconnectServer(phoneHandle);
+                    phoneHandle = 0;
+                    PhoneInitialized = false;
                     return false;
                 }
 
@@ -1361,7 +1374,7 @@ namespace QSEQ_DOTNETTest
             if (File.ReadLines(logName).Any(line => line.Contains(overrunSearchString)))
             {
                 var overrunLine = File.ReadLines(logName).Select((text, index) => new { text, lineNumber = index + 1 }).Where(x => x.text.Contains(overrunSearchString));
-                StreamReader logFile = new StreamReader(logName);
+                using StreamReader logFile = new StreamReader(logName);
 
                 foreach (var line in overrunLine)
                 {
@@ -1573,7 +1586,7 @@ namespace QSEQ_DOTNETTest
                         Directory.CreateDirectory(TempDir);
                     }
                     string logFileName = Path.Combine(TempDir, "logFileList.txt");
-                    StreamWriter outputFile = System.IO.File.AppendText(logFileName);
+                    using StreamWriter outputFile = System.IO.File.AppendText(logFileName);
 
                     string fileNames = System.Text.Encoding.ASCII.GetString(outputFileNames);
                     string[] htmlFileNames = fileNames.Split(';');
@@ -1598,6 +1611,7 @@ namespace QSEQ_DOTNETTest
                         if (saveToStorageFolder)
                         {
                             System.IO.File.Move(filename, destFileName);
+                            filename = destFileName;
                             outputFile.WriteLine(destFileName);
                         }
                         else
