@@ -474,7 +474,7 @@ namespace QSEQ_TestRecord
                 }
 
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
-                FileStream xmlFileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                using FileStream xmlFileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 XmlReader xmlReader = XmlReader.Create(xmlFileStream);
 
                 XmlObject = (T)xmlSerializer.Deserialize(xmlReader);

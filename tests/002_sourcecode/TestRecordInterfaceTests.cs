@@ -32,10 +32,11 @@ namespace Tests
         // LoadTestRecord with the arguments that QSEQ_DOTNETTests.LoadTestRecord passes it
         static bool Load(TestRecordInterface record, string recordFile, string configFile, string timeProfileFile, ref string log,
             string output = "", bool write = false, bool save = false, bool allPaths = false,
-            TestRecordInterface.RxTriggerUsage rxTriggerUsage = TestRecordInterface.RxTriggerUsage.Supplementary)
+            TestRecordInterface.RxTriggerUsage rxTriggerUsage = TestRecordInterface.RxTriggerUsage.Supplementary,
+            TestRecordInterface.OverrideSelfTestMode selfTestMode = TestRecordInterface.OverrideSelfTestMode.NoOverride)
         {
             return record.LoadTestRecord(Plan, recordFile, configFile, configFile != "", timeProfileFile, timeProfileFile != "",
-                write, save, output, TestRecordInterface.OverrideSelfTestMode.NoOverride, TestRecordInterface.OverrideUEPowerClass.NoOverride,
+                write, save, output, selfTestMode, TestRecordInterface.OverrideUEPowerClass.NoOverride,
                 rxTriggerUsage, allPaths, ref log);
         }
 
@@ -107,6 +108,46 @@ namespace Tests
             record = Loaded(Data("TestRecord.xml"), config);
             Assert.Empty(record.GetTechSequences(TechName.WCDMA));
             Assert.Equal(3, record.GetTechSequences(TechName.LTE).Count);
+
+            // nor is a CA tech whose carrier counts the product lacks
+            Assert.Equal(3, Loaded(Data("TestRecord.xml"), Variant("ProductConfig.xml", "dlCarriers=\"2\"", "dlCarriers=\"3\"")).GetTechSequences(TechName.LTE).Count);
+
+            // a configured tech or CA combination that a plan tech has no sequences for needs a default band config label
+            foreach (string[] tech in new[] { new[] { "<Tech name=\"WCDMA\"", "Band 1" }, new[] { "dlCarriers=\"2\"", "Bands 1,3" } })
+            {
+                string text = File.ReadAllText(Data("TestRecord.xml"));
+                int start = text.IndexOf("<Sequence", text.IndexOf(tech[0]));
+                string recordFile = Path.Combine(ProgramRunner.NewTempFolder(), "TestRecord.xml");
+                File.WriteAllText(recordFile, text.Remove(start, text.IndexOf("</Sequence>", start) + "</Sequence>".Length - start));
+                string log = null;
+                Assert.False(Load(new TestRecordInterface(), recordFile, Data("ProductConfig.xml"), "", ref log));
+                Assert.Equal("No label specified with " + tech[1] + " in the Config Xml", log);
+            }
+        }
+
+        [Fact]
+        public void AbstractValueListsOfUnequalLengthsKeepTheirLastValueAndCarriersTheirOwn()
+        {
+            string text = File.ReadAllText(Data("TestRecord.xml"))
+                .Replace("<SelectiveSample value=\"1 1 0\" />", "<SelectiveSample value=\"1 2\" />")
+                .Replace("<Band number=\"1\" rxChains=\"2\">", "<Band number=\"1\" rxChains=\"2\"><AbstractConfig><HandoverAbstract><CarrierDlChannels>"
+                    + "<DlChannel value=\"100 200\" /><DlChannel value=\"1 2 3\" /><DlChannel /></CarrierDlChannels></HandoverAbstract></AbstractConfig>")
+                // the CA tech: a DL channel for the first carrier only, and one measure for the band
+                .Replace("dlCarriers=\"2\" ulCarriers=\"1\">", "dlCarriers=\"2\" ulCarriers=\"1\"><AbstractConfig><HandoverAbstract><CarrierDlChannels>"
+                    + "<DlChannel value=\"500\" /><DlChannel /></CarrierDlChannels></HandoverAbstract></AbstractConfig>")
+                .Replace("ulBWClass=\"A x\">", "ulBWClass=\"A x\"><AbstractConfig><MeasureAbstract><UlPowerLevel value=\"5\" /></MeasureAbstract></AbstractConfig>")
+                .Replace("<Attribute name=\"UL_ACTIVE\" />", "<Attribute name=\"UL_ACTIVE\" /><Attribute name=\"DL_CHANNEL\" />")
+                .Replace("source=\"IsUplinkActive\" />", "source=\"IsUplinkActive\" /><DynamicAttribute name=\"DL_CHANNEL\" source=\"DlChannel\" />");
+            string recordFile = Path.Combine(ProgramRunner.NewTempFolder(), "TestRecord.xml");
+            File.WriteAllText(recordFile, text);
+
+            // band 1: three handover passes (the longest carrier list), each list and the selective sample keeping their last value
+            System.Collections.Generic.List<Sequence> lte = Loaded(recordFile).GetTechSequences(TechName.LTE);
+            string[] segments = Show(lte[0]).Split(' ');
+            Assert.Equal("Handover(BAND=1,RX_CHAINS=2,DL_CHANNEL=100,TX_SELF_TEST=ON) Measure(UL_POWER=23,MEASURE_EVM=1,SELECTIVE_SAMPLE=1,SEGMENT_DURATION_MS=100)"
+                + " Measure(UL_POWER=0,SELECTIVE_SAMPLE=2,SEGMENT_DURATION_MS=100) Measure(UL_POWER=-10,SELECTIVE_SAMPLE=2,SEGMENT_DURATION_MS=100)", string.Join(" ", segments.Take(4)));
+            Assert.Equal(new[] { "DL_CHANNEL=200", "DL_CHANNEL=200" }, segments.Where(segment => segment.StartsWith("Handover")).Skip(1).Select(segment => segment.Split(',')[2]));
+            Assert.Equal("Carrier(CARRIER=PCC,BAND=1,UL_ACTIVE=TRUE,DL_CHANNEL=500) Carrier(CARRIER=SCC1,BAND=3,UL_ACTIVE=FALSE)", Show(lte.Last()));
         }
 
         [Fact]
@@ -148,6 +189,20 @@ namespace Tests
             // Rx triggered sequences run for DL only bands unless they are mandatory
             Assert.Equal(new[] { "Handover(BAND=1", "Handover(BAND=3", "Handover(BAND=7", "Handover(BAND=1", "Handover(BAND=29", "Carrier(CARRIER=PCC" },
                 Bands(Loaded(Data("TestRecord.xml"), rxTriggerUsage: TestRecordInterface.RxTriggerUsage.Mandatory), TechName.LTE));
+
+            // the Rx level is measured while the Rx self test is off, not while a self test is forced
+            string recordFile = Path.Combine(ProgramRunner.NewTempFolder(), "TestRecord.xml");
+            File.WriteAllText(recordFile, File.ReadAllText(Data("TestRecord.xml")).Replace("txSelfTest=\"ON\"", "txSelfTest=\"ON\" rxSelfTest=\"OFF\"")
+                .Replace("<SelectiveSample value=\"1 1 0\" />", "<SelectiveSample value=\"1 1 0\" /><MeasureRxLevel value=\"true\" />")
+                .Replace("<Attribute name=\"DEBUG_ONLY\" enabled=\"false\">1</Attribute>", "<Attribute name=\"RX_LEVEL\">1</Attribute>")
+                .Replace("source=\"SelectiveSample\" />", "source=\"SelectiveSample\" /><DynamicAttribute name=\"RX_LEVEL\" source=\"MeasureRxLevel\" />"));
+            foreach (var mode in new[] { new { mode = TestRecordInterface.OverrideSelfTestMode.NoOverride, measured = true }, new { mode = TestRecordInterface.OverrideSelfTestMode.SelfTestOnly, measured = false } })
+            {
+                record = new TestRecordInterface();
+                string log = null;
+                Assert.True(Load(record, recordFile, "", "", ref log, selfTestMode: mode.mode), log);
+                Assert.Equal(mode.measured, Show(record.GetTechSequences(TechName.LTE)[0]).Contains("RX_LEVEL=1"));
+            }
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace QSEQ_TestRecord
                 QSEQConfigProductTech configTech = configTechs.ToList().Find(item => item.name == planTech.name.ToString());
                 if (planTech.dlCarriers <= 1)
                 {
-                    if (configTech != null && configTech.enabled && planTech.dlCarriers <= 1)
+                    if (configTech != null && configTech.enabled && planTech.dlCarriers <= 1 && planTech.Sequence != null)
                     {
                         foreach (QSEQTestRecordTestPlanTechSequence sequence in planTech.Sequence)
                         {
@@ -276,6 +276,14 @@ namespace QSEQ_TestRecord
             {
                 QSEQConfigProductAggregation configCaType = configCaTypes.ToList().Find(item => item.dlCarriers == planTech.dlCarriers && item.ulCarriers == planTech.ulCarriers);
                 if (configCaType == null)
+                {
+                    if (planTech.dlCarriers > 1 || planTech.ulCarriers > 1)
+                    {
+                        planTech.enabled = false;
+                    }
+                    continue;
+                }
+                if (planTech.Sequence == null)
                 {
                     continue;
                 }

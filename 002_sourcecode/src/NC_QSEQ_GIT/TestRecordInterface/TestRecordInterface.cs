@@ -18,6 +18,11 @@ namespace QSEQ_TestRecord
             {
                 return true;
             }
+            if (currentLoop.LoopConditions == null)
+            {
+                logOut = "Loop ID [" + currentLoop.ID + "] does not have Loop Conditions set.";
+                return false;
+            }
 
             if (currentLoop.LoopConditions[0].NestedLoopValues != null)
             {
@@ -41,10 +46,6 @@ namespace QSEQ_TestRecord
                     m_loopIDIteration[currentLoop.ID] = 0;
                 }
                 List<PreviousValue> previousValues = new List<PreviousValue>();
-                if (currentLoop.LoopConditions == null)
-                {
-                    logOut = "Loop ID [" + currentLoop.ID + "] does not have Loop Conditions set.";
-                }
                 foreach (LoopLoopConditions currLoopCond in currentLoop.LoopConditions)
                 {
                     List<string> values;
@@ -321,6 +322,10 @@ namespace QSEQ_TestRecord
                             return false;
                         }
                     }
+                    else
+                    {
+                        continue;
+                    }
                     for (int i = 0; i < combinedSeqObj.AlgorithmSegment.Length; i++)
                     {
                         algSequenceList.Add(combinedSeqObj.AlgorithmSegment[i]);
@@ -347,7 +352,7 @@ namespace QSEQ_TestRecord
                 }
 
                 XmlSerializer deserializer = new XmlSerializer(typeof(Sequence));
-                FileStream fsSource = new FileStream(inputPath, FileMode.Open, FileAccess.Read);
+                using FileStream fsSource = new FileStream(inputPath, FileMode.Open, FileAccess.Read);
                 XmlReader xmlReader = XmlReader.Create(fsSource);
                     
                 currSeqObj = (Sequence)deserializer.Deserialize(xmlReader);

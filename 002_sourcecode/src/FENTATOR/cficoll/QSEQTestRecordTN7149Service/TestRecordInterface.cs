@@ -196,7 +196,7 @@ namespace QSEQ_TestRecord
                 if (bandAbstractConfig.MeasureAbstract != null)
                 {
                     //keep entries that are empty since they are place holders for measures that will be defined elsewhere
-                    if (bandAbstractConfig.MeasureAbstract.Length == 1)
+                    if (bandAbstractConfig.MeasureAbstract.Length == 1 && abstractMeasureConfigList.Count > 1)
                     {
                         abstractMeasureConfigList.RemoveRange(1, abstractMeasureConfigList.Count - 1);
                     }

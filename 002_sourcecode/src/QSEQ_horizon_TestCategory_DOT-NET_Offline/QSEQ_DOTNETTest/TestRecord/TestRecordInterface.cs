@@ -527,7 +527,7 @@ namespace QSEQ_TestRecord {
                             attrList[idx].enabled = this.m_measureAbstractValue[this.m_measureIter].MeasurePcde && !skipUpdate && enableMaxPathTest;
                             continue;
                         case DynamicSource.MeasureRxLevel:
-                            if (currTechSeq.rxSelfTest == RxSelfTest.Off) {
+                            if (!currTechSeq.rxSelfTestSpecified || (m_overrideSelfTestMode == OverrideSelfTestMode.NoOverride ? currTechSeq.rxSelfTest == RxSelfTest.Off : m_overrideSelfTestMode != OverrideSelfTestMode.SelfTestOnly)) {
                                 attrList[idx].enabled = this.m_measureAbstractValue[this.m_measureIter].MeasureRxLevel && !skipUpdate;
                             } else {
                                 // RXLEV self test mode when testmode is set to "ON",

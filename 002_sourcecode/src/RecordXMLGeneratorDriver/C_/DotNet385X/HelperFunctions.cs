@@ -166,7 +166,7 @@ namespace QSEQ_TestRecord_Schema
                         return ((XmlEnumAttribute)(item.GetCustomAttributes(false).OfType<XmlEnumAttribute>().FirstOrDefault())).Name == stringValue;
                     });
 
-            return (T)fieldInfo.GetValue(result);
+            return fieldInfo == null ? (T)Enum.Parse(type, stringValue) : (T)fieldInfo.GetValue(result);
         }
 
         /// <summary>
@@ -261,9 +261,10 @@ namespace QSEQ_TestRecord_Schema
                             else if (propObj.GetType().IsArray)//if it is array, find out if elements type is class
                             {
                                 arrayOflistOfObj = new List<List<object>>();
-                                Array arr = (Array)subProperty.GetValue(propObj, null);
+                                Array arr = (Array)propObj;
                                 foreach (var arrValue in arr)
                                 {
+                                    objList = new List<object>();
 
                                     foreach (var arrSubProperty in arrValue.GetType().GetProperties().ToList())
                                     {
@@ -293,7 +294,7 @@ namespace QSEQ_TestRecord_Schema
 
                 if (arrayOfpropObjListDic.Count > 0)
                 {
-                    arrCounts = arrayOfpropObjListDic.Max(c => c.Value.Max(d => d.Count));
+                    arrCounts = arrayOfpropObjListDic.Max(c => c.Value.Select(d => d.Count).DefaultIfEmpty().Max());
                 }
 
                 int ElementCount = Math.Max(propCounts, arrCounts);
@@ -340,7 +341,7 @@ namespace QSEQ_TestRecord_Schema
                                 }
                                 else
                                 {
-                                    eV.value = listString[i];
+                                    eV.value = listString[Math.Min(i, listString.Count - 1)];
                                     if (bComparePrevious)
                                     {
                                         eV.enabled = IsPreviousValueNotEqual(i, listString);
@@ -382,8 +383,8 @@ namespace QSEQ_TestRecord_Schema
                                     listNestedString = GetStringListFromObjectList(listObj);
                                     if (listNestedString.Count == 0)
                                     {
-                                        newEnabledValueList.value = new List<String>();
-                                        newEnabledValueList.enabled = new List<bool>();
+                                        newEnabledValueList.value.Add("");
+                                        newEnabledValueList.enabled.Add(false);
                                     }
                                     else if (listNestedString.Count == 1)
                                     {
@@ -399,7 +400,7 @@ namespace QSEQ_TestRecord_Schema
                                     }
                                     else
                                     {
-                                        newEnabledValueList.value.Add(listNestedString[i]);
+                                        newEnabledValueList.value.Add(listNestedString[Math.Min(i, listNestedString.Count - 1)]);
                                         if (bComparePrevious)
                                         {
                                             newEnabledValueList.enabled.Add(IsPreviousValueNotEqual(i, listNestedString));
