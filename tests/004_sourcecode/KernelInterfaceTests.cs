@@ -285,6 +285,10 @@ namespace Tests
             ParamValue evm = info.GetAdditionalOutputParamaters().Cast<ParamValue>().Single();
             Assert.Equal("Evm Both Dynamic_Parameter", evm.ParamName + " " + evm.IOType + " " + evm.Constraint);
             Assert.Equal(new[] { "Evm", "Freq" }, info.ParamList.Keys.Cast<string>().OrderBy(k => k));
+
+            info = new QSPREnvironment("QTMINFO_NO_PARAMS").QTMInfo; // a test without parameters gets a list for the dynamic ones
+            info.SetAdditionalOutputParamaters(new List<ParamValue> { Param("Gain", "1", "2", "dB") });
+            Assert.Equal(2, info.ParamUL("Gain"));
         }
 
         [Fact]

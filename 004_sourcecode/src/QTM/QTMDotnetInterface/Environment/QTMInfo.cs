@@ -417,6 +417,11 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
         {
             MsgData msgData = GetCurrentTestDetailsMsg();
             ArrayList paramList = (ArrayList)msgData.ParamResult;
+            if (paramList == null)
+            {
+                msgData.ParamResult = paramList = new ArrayList();
+                SetCurrentTestDetailsMsg(msgData);
+            }
 
             //Clean params & also cleans the already existing dynamic parameters.
             if (paramList != null) foreach (var p in ((ArrayList)paramList.Clone()))

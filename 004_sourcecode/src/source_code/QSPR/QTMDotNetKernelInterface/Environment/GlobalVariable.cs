@@ -314,7 +314,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
 
         private static bool ParseSerialNumber(string strSerialNumber, out Hashtable hashUUT_SN)
         {
-            return ParseSerialNumber(strSerialNumber, out hashUUT_SN);
+            return StaticMapper.GetGlobalVariableObject(null).ParseSerialNumber(strSerialNumber, out hashUUT_SN);
         }
 
         /// <summary>

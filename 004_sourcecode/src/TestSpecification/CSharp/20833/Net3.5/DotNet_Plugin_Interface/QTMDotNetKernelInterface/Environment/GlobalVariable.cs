@@ -119,8 +119,9 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                 GVData data = new GVData();
                 data.Name = gvName.Trim();
                 data.Value = gvValue;
+                string upperName = data.Name.ToUpper();
 
-                if (gvName.ToUpper() == "SUBERRORCODE")
+                if (upperName == "SUBERRORCODE")
                 {
                     string currentSubError;
                     this.GetGlobalVariable("SUBERRORCODE", out currentSubError);
@@ -129,7 +130,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                         return false;
                     }
                 }
-                if (gvName.ToUpper() == "SUBERRORSTRING")
+                if (upperName == "SUBERRORSTRING")
                 {
                     string currentSubErrorString;
                     this.GetGlobalVariable("SUBERRORSTRING", out currentSubErrorString);
@@ -142,14 +143,14 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                 this.gVariables[gvName.Trim().ToUpper()] = data;
                 GlobalInformation.SetGlobalVariable(gvName, gvValue, this.env.SchedulerID);
 
-                bool isControlVariable = gvName == "QSPR_ABORT" || gvName == "QSPR_STOP"
-                    || gvName == "QTM_ABORT" || gvName == "QTM_STOP"
-                    || gvName == "DATALOGGING_XMLFILE" || gvName == "DATALOGGING_CSVFILE";
+                bool isControlVariable = upperName == "QSPR_ABORT" || upperName == "QSPR_STOP"
+                    || upperName == "QTM_ABORT" || upperName == "QTM_STOP"
+                    || upperName == "DATALOGGING_XMLFILE" || upperName == "DATALOGGING_CSVFILE";
                 if (!isControlVariable)
                 {
                     this.OnGVChange(new GlobalVariableEventArgs(gvName, gvValue));
                     string trimmedName = gvName.Trim();
-                    if (trimmedName != "SN" && trimmedName != "CURRENT_UNIT_INDEX")
+                    if (upperName != "SN" && upperName != "CURRENT_UNIT_INDEX")
                     {
                         if (this.CurrentSN != null && this.CurrentSN.Length > 0)
                         {
@@ -161,7 +162,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                             snVariables[trimmedName.ToUpper()] = data;
                         }
                     }
-                    else if (trimmedName == "SN")
+                    else if (upperName == "SN")
                     {
                         this.CurrentSN = gvValue.TrimEnd();
                         this.ParseSerialNumber(this.CurrentSN, out this.AllSerialNos);
