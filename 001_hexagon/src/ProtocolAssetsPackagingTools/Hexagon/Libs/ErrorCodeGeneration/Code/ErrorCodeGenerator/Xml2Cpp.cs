@@ -59,6 +59,7 @@ namespace ErrorCodeGenerator
          catch (System.SystemException exc)
          {
             Console.WriteLine("ERROR: "+exc.Message);
+            Environment.ExitCode = 1;
          }
       }
 
@@ -82,7 +83,7 @@ namespace ErrorCodeGenerator
       private void ReadXml()
       {
          XmlSerializer xml_serializer = new XmlSerializer( typeof(ErrorCodeDefinitions) );
-         FileStream xml_stream = new FileStream(mFullPath2Xml, FileMode.Open, FileAccess.Read);
+         using FileStream xml_stream = new FileStream(mFullPath2Xml, FileMode.Open, FileAccess.Read);
          mData = ( ErrorCodeDefinitions ) xml_serializer.Deserialize(xml_stream);
       }
 
@@ -223,7 +224,7 @@ namespace ErrorCodeGenerator
       }
       private void IdCreationHelper(ref string destination, string source)
       {
-         if (source == "")
+         if (string.IsNullOrEmpty(source))
          {
             return;
          }
