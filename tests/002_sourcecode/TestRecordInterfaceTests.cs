@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -142,7 +143,7 @@ namespace Tests
             File.WriteAllText(recordFile, text);
 
             // band 1: three handover passes (the longest carrier list), each list and the selective sample keeping their last value
-            System.Collections.Generic.List<Sequence> lte = Loaded(recordFile).GetTechSequences(TechName.LTE);
+            List<Sequence> lte = Loaded(recordFile).GetTechSequences(TechName.LTE);
             string[] segments = Show(lte[0]).Split(' ');
             Assert.Equal("Handover(BAND=1,RX_CHAINS=2,DL_CHANNEL=100,TX_SELF_TEST=ON) Measure(UL_POWER=23,MEASURE_EVM=1,SELECTIVE_SAMPLE=1,SEGMENT_DURATION_MS=100)"
                 + " Measure(UL_POWER=0,SELECTIVE_SAMPLE=2,SEGMENT_DURATION_MS=100) Measure(UL_POWER=-10,SELECTIVE_SAMPLE=2,SEGMENT_DURATION_MS=100)", string.Join(" ", segments.Take(4)));
