@@ -189,7 +189,6 @@ namespace ErrorCodeGenerator
       {
          FileStream _out = new FileStream(mFullPath2Source, FileMode.Create, FileAccess.ReadWrite);
          StreamWriter writer = new StreamWriter(_out, Encoding.Unicode);
-         Encoding encoding = Encoding.ASCII;
          writer.Write(HEADER_BLOCK);
          writer.Write(""
             +"#include \"stdafx.h\"\n"
