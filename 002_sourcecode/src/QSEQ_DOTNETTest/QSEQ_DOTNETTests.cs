@@ -809,7 +809,7 @@ namespace QSEQ_DOTNETTest
                     this.Env.DebugMessage.Write("Error", "\n Unsupported Tech[" + DetectTech + "] Detect Band[" + DetectBand + "].", TraceLevel.Verbose);
                     return false;
             }
-            byte _status = fnQSEQ_DetectPhoneStatus(phoneHandle, (UInt16)DetectTechID, (UInt16)DetectBand);
+            byte _status = fnQSEQ_DetectPhoneStatus(phoneHandle, DetectTechID, DetectBand);
             if (_status == 0)
             {
                 //Release the phone resource before return.
