@@ -756,8 +756,7 @@ namespace QSEQ_DOTNETTest
                 relative2Absolute(ref InputPathConfig);
             }
             string errMsg = null;
-            bool rspStatus = testRecord.LoadRFPathFromFile(InputPathConfig, ref errMsg); 
-                return rspStatus;
+            return testRecord.LoadRFPathFromFile(InputPathConfig, ref errMsg);
         }
 
         private bool LoadTxRxCalPathInfo(UInt32 ConnectTimeout, int ConnectPort, QSEQ_RFpaths_Schema.ConnMode ConnectMode, QSEQ_RFpaths_Schema.TxRxTechnology AllPathTech, QSEQ_RFpaths_Schema.TxRxCalibrationAction TxRxCalAction, QSEQ_RFpaths_Schema.TxRxRFMPathType RfmPathType, Boolean OutputRawData, Boolean SavePathConfigToDisk, string outputSequenceFilePath,Technology DetectTech, UInt16 DetectBand)
