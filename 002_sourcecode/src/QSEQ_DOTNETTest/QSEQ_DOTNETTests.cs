@@ -1650,11 +1650,11 @@ namespace QSEQ_DOTNETTest
         {
             startTimeString = "";
 
-            byte[] _runTimeString = new byte[15];
+            byte[] _startTimeString = new byte[15];
             try
             {
-                fnQSEQ_GetStartTime_String(_runTimeString);
-                startTimeString = System.Text.Encoding.ASCII.GetString(_runTimeString).Trim();
+                fnQSEQ_GetStartTime_String(_startTimeString);
+                startTimeString = System.Text.Encoding.ASCII.GetString(_startTimeString).Trim();
 
                 this.Env.DebugMessage.Write("Log", "\n******** Get Start Time *****************", TraceLevel.Verbose);
                 this.Env.DebugMessage.Write("Log", "\nTime the Sequence Started (YYYMMDD_HHMMSS): " + startTimeString, TraceLevel.Verbose);
