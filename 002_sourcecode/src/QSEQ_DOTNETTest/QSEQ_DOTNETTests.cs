@@ -1378,14 +1378,14 @@ namespace QSEQ_DOTNETTest
                 foreach (var line in overrunLine)
                 {
                     int indexOfThreadID = line.text.IndexOf(statusStringID, 0) + statusStringID.Length;
-                    int indexOfDurEnd = line.text.IndexOf(",", indexOfThreadID);
+                    int indexOfThreadIDEnd = line.text.IndexOf(",", indexOfThreadID);
 
-                    string overrunID1 = line.text.Substring(indexOfThreadID, (indexOfDurEnd - indexOfThreadID));
+                    string overrunIDNumber = line.text.Substring(indexOfThreadID, (indexOfThreadIDEnd - indexOfThreadID));
 
-                    string overrunID = statusStringID + overrunID1;
-                    string statusID = statusStringID + (Convert.ToInt32(overrunID1) - 1).ToString();
+                    string overrunID = statusStringID + overrunIDNumber;
+                    string statusID = statusStringID + (Convert.ToInt32(overrunIDNumber) - 1).ToString();
 
-                    string statusID3 = statusStringID + (Convert.ToInt32(overrunID1) - 2).ToString();
+                    string statusID3 = statusStringID + (Convert.ToInt32(overrunIDNumber) - 2).ToString();
 
                     this.Env.DebugMessage.Write("Log", "\nFound Overrun Flag: " + overrunID + ". ");
 
