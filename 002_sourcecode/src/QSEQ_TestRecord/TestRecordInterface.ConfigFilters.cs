@@ -8,10 +8,6 @@ using QSEQConfigProductAggregation = QSEQ_Config_Schema.QSEQConfigProductAggrega
 using QSEQConfigProductAggregationBands = QSEQ_Config_Schema.QSEQConfigProductAggregationBands;
 using QSEQConfigProductTech = QSEQ_Config_Schema.QSEQConfigProductTech;
 using QSEQConfigProductTechBand = QSEQ_Config_Schema.QSEQConfigProductTechBand;
-using QSEQTestRecordTestPlanDefaultBandConfig = QSEQ_TestRecord_Schema.QSEQTestRecordTestPlanDefaultBandConfig;
-using QSEQTestRecordTestPlanTech = QSEQ_TestRecord_Schema.QSEQTestRecordTestPlanTech;
-using QSEQTestRecordTestPlanTechSequence = QSEQ_TestRecord_Schema.QSEQTestRecordTestPlanTechSequence;
-using QSEQTestRecordTestPlanTechSequenceBand = QSEQ_TestRecord_Schema.QSEQTestRecordTestPlanTechSequenceBand;
 
 namespace QSEQ_TestRecord
 {

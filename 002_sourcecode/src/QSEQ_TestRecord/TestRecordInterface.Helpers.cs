@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.IO;
 using System.Xml.Schema;
