@@ -389,8 +389,8 @@ namespace QSEQ_TestRecord
                         {
                             foreach (QSEQTestRecordTestPlanTechSequenceBand planBand in currTechSeq.Band)
                             {
-                                string isController = FilteredBand.Find(str => str.ToString() == planBand.number.FirstOrDefault().ToString());
-                                if (isController == null)
+                                string matchingBand = FilteredBand.Find(str => str.ToString() == planBand.number.FirstOrDefault().ToString());
+                                if (matchingBand == null)
                                     planBand.enabled = false;
                             }
                         }
