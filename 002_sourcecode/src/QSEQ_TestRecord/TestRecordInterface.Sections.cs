@@ -94,16 +94,14 @@ namespace QSEQ_TestRecord
                     }
                     else if (currLoopCond.ApplyToSegmentGroupID != null)
                     {
-                        List<QSEQTestRecordSegmentGroup> segGroups = currentTestRecordSegGroups;
-                        QSEQTestRecordSegmentGroup currSegGroup = segGroups.Find(item => item.ID == currLoopCond.ApplyToSegmentGroupID.Value);
+                        QSEQTestRecordSegmentGroup currSegGroup = currentTestRecordSegGroups.Find(item => item.ID == currLoopCond.ApplyToSegmentGroupID.Value);
                         if (currSegGroup != null)
                         {
                             foreach (QSEQTestRecordSegmentGroupSegment currSegment in currSegGroup.Segments)
                             {
                                 foreach (QSEQTestRecordSegmentGroupSegmentAlgorithm currAlgorithm in currSegment.Algorithms)
                                 {
-                                    List<QSEQTestRecordSegmentGroupSegmentAlgorithmAttribute> tempAttAry = currAlgorithm.Attributes.ToList();
-                                    List<QSEQTestRecordSegmentGroupSegmentAlgorithmAttribute> algAttributes = tempAttAry;
+                                    List<QSEQTestRecordSegmentGroupSegmentAlgorithmAttribute> algAttributes = currAlgorithm.Attributes.ToList();
                                     QSEQTestRecordSegmentGroupSegmentAlgorithmAttribute attribute = algAttributes.Find(item => item.name == currLoopCond.AttributeName.Value);
                                     if (attribute != null)
                                     {
