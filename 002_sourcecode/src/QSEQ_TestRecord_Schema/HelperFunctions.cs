@@ -163,7 +163,7 @@ namespace QSEQ_TestRecord_Schema
             FieldInfo fieldInfo = FieldInfoList.Find(
                     delegate(FieldInfo item)
                     {
-                        return ((XmlEnumAttribute)(item.GetCustomAttributes(false).OfType<XmlEnumAttribute>().FirstOrDefault())).Name == stringValue;
+                        return item.GetCustomAttributes(false).OfType<XmlEnumAttribute>().FirstOrDefault().Name == stringValue;
                     });
 
             return fieldInfo == null ? (T)Enum.Parse(type, stringValue) : (T)fieldInfo.GetValue(result);
