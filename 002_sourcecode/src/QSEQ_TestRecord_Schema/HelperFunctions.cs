@@ -207,14 +207,14 @@ namespace QSEQ_TestRecord_Schema
             }
 
 
-            object obj;
+            object nonNullValue;
             for (int i = 0; i < nonNullDic.Count; i++)
             {
                 foreach (var property in typeof(T).GetProperties(BindingFlags.Instance | BindingFlags.Public))
                 {
-                    if (nonNullDic.TryGetValue(property.Name, out obj))
+                    if (nonNullDic.TryGetValue(property.Name, out nonNullValue))
                     {
-                        property.SetValue(referenceAbstract, obj, null);
+                        property.SetValue(referenceAbstract, nonNullValue, null);
                     }
                 }
             }
