@@ -45,9 +45,9 @@ namespace QSEQ_TestRecord_Schema {
 
             tStruct.enabled = true;
             if (configTech.txSelfTestCapableSpecified)
-                tStruct.txSelfTest = (TxSelfTest)(configTech.txSelfTestCapable ? 1 : 0);
+                tStruct.txSelfTest = configTech.txSelfTestCapable ? TxSelfTest.On : TxSelfTest.Off;
             if (configTech.rxSelfTestCapableSpecified)
-                tStruct.rxSelfTest = (RxSelfTest)(configTech.rxSelfTestCapable ? 1 : 0);
+                tStruct.rxSelfTest = configTech.rxSelfTestCapable ? RxSelfTest.On : RxSelfTest.Off;
             tStruct.triggerType = TriggerType.Tx;
 
             BandStruct.number[0] = System.Convert.ToDecimal(configBandNumber);
@@ -90,9 +90,9 @@ namespace QSEQ_TestRecord_Schema {
             QSEQTestRecordTestPlanTechSequenceBand BandStruct = new QSEQTestRecordTestPlanTechSequenceBand();
 
             if (configCAType.txSelfTestCapableSpecified)
-                tStruct.txSelfTest = (TxSelfTest)(configCAType.txSelfTestCapable ? 1 : 0);
+                tStruct.txSelfTest = configCAType.txSelfTestCapable ? TxSelfTest.On : TxSelfTest.Off;
             if (configCAType.rxSelfTestCapableSpecified)
-                tStruct.rxSelfTest = (RxSelfTest)(configCAType.rxSelfTestCapable ? 1 : 0);
+                tStruct.rxSelfTest = configCAType.rxSelfTestCapable ? RxSelfTest.On : RxSelfTest.Off;
             tStruct.triggerType = TriggerType.Tx;
 
             BandStruct.number = bandNumberList;
