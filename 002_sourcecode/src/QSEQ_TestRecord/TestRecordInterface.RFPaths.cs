@@ -153,8 +153,8 @@ namespace QSEQ_TestRecord
 
 
                                         PathAbstractValue setPathAbs = new PathAbstractValue();
-                                        setPathAbs.UserRecommededRaidoAllocation.enabled = true;
-                                        setPathAbs.UserRecommededRaidoAllocation.value = "0";
+                                        setPathAbs.UseRecommendedRadioAllocation.enabled = true;
+                                        setPathAbs.UseRecommendedRadioAllocation.value = "0";
 
                                         if (currConfigPath.TxPath_Index != null)
                                         {

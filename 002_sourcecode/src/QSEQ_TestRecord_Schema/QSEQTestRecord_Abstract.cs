@@ -142,7 +142,7 @@ namespace QSEQ_TestRecord_Schema {
     /// <remarks/>
     /// The RF path that an all-path sequence tests (from the RF path configuration).
     public struct PathAbstractValue {
-        public EnabledValue UserRecommededRaidoAllocation;
+        public EnabledValue UseRecommendedRadioAllocation;
         public EnabledValue TxDevice, TxPathIndex, TxSignalPath, TxAntPath, TxPllId, TxAntNum;
         public EnabledValue Rx0Device, Rx0PathIndex, Rx0SignalPath, Rx0AntPath, Rx0PllId, Rx0AntNum;
         public EnabledValue Rx1Device, Rx1PathIndex, Rx1SignalPath, Rx1AntPath, Rx1PllId, Rx1AntNum;
