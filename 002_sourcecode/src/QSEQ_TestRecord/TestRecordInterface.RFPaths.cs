@@ -482,9 +482,9 @@ namespace QSEQ_TestRecord
 
                 return true;
             }
-            catch (Exception errormesgae)
+            catch (Exception ex)
             {
-                logOut = "Loading " + fileName + " Error: " + errormesgae.Message;                               
+                logOut = "Loading " + fileName + " Error: " + ex.Message;                               
                 return false;
             }
         }
