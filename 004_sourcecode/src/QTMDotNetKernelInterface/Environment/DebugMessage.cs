@@ -117,8 +117,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                 Tpl2Info tpl2Info = new Tpl2Info {
                     FilterList = filterList
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.SetFilters, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.SetFilters, tpl2Info);
             }
         }
 
@@ -131,8 +130,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                     Message = message,
                     SystemTime = DateTime.Now
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.PrintMessage, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.PrintMessage, tpl2Info);
             }
         }
 
@@ -143,8 +141,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                 Tpl2Info tpl2Info = new Tpl2Info {
                     SaveFileName = fileName
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.SaveToTPL2, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.SaveToTPL2, tpl2Info);
             }
         }
 
@@ -156,8 +153,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                     TestName = testName,
                     SystemTime = DateTime.Now
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StartTest, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StartTest, tpl2Info);
             }
         }
 
@@ -170,8 +166,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                     ContextType = contextType,
                     SystemTime = DateTime.Now
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StartContext, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StartContext, tpl2Info);
             }
         }
 
@@ -182,8 +177,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                 Tpl2Info tpl2Info = new Tpl2Info {
                     SystemTime = DateTime.Now
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StopContext, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StopContext, tpl2Info);
             }
         }
 
@@ -194,8 +188,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
                 Tpl2Info tpl2Info = new Tpl2Info {
                     SystemTime = DateTime.Now
                 };
-                Tpl2Info info = tpl2Info;
-                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StopTest, info);
+                this.OnTpl2WindowMsg.Invoke(debugWindowName, Tpl2Command.StopTest, tpl2Info);
             }
         }
 
