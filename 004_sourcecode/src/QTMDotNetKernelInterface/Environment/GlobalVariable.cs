@@ -386,24 +386,24 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
         {
             get
             {
-                ArrayList list = new ArrayList();
+                ArrayList names = new ArrayList();
                 try
                 {
-                    ArrayList list2 = new ArrayList();
+                    ArrayList sortedKeys = new ArrayList();
                     foreach (string key in this.gVariables.Keys)
                     {
-                        list2.Add(key);
+                        sortedKeys.Add(key);
                     }
-                    list2.Sort();
-                    foreach (string name in list2)
+                    sortedKeys.Sort();
+                    foreach (string name in sortedKeys)
                     {
-                        list.Add(((GVData) this.gVariables[name]).Name);
+                        names.Add(((GVData) this.gVariables[name]).Name);
                     }
                 }
                 catch
                 {
                 }
-                return list;
+                return names;
             }
         }
     }
