@@ -335,7 +335,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
     /// <param name="pluginNames">A filter based on plugin names to send to.</param>
     /// <remarks>For internal use only.</remarks>
     [Obsolete("This static class/method is obsolete, use QSPREnvironment instance to access this instead.")]
-    public static void SendGenericMessage(string messageType, GenericTestData data = null, byte pluginTypes = 7, string pluginNames = "")
+    public static void SendGenericMessage(string messageType, GenericTestData data = null, byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
     {
       StaticMapper.GetDebugMessageObject(null).SendGenericMessage(messageType, data, pluginTypes, pluginNames);
     }
@@ -354,7 +354,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
     /// <param name="pluginNames">A filter based on plugin names to send to.</param>
     /// <remarks>For internal use only.</remarks>
     [Obsolete("This static class/method is obsolete, use QSPREnvironment instance to access this instead.")]
-    public static void SendGenericParamMessage(string messageType, string id = "", string name = "", string value = "", string units = "", string lowerLimit = "", string upperLimit = "", byte pluginTypes = 7, string pluginNames = "")
+    public static void SendGenericParamMessage(string messageType, string id = "", string name = "", string value = "", string units = "", string lowerLimit = "", string upperLimit = "", byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
     {
       StaticMapper.GetDebugMessageObject(null).SendGenericParamMessage(messageType, id, name, value, units, lowerLimit, upperLimit, pluginTypes, pluginNames);
     }
@@ -367,7 +367,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
     /// <param name="pluginNames">A filter based on plugin names to send to.</param>
     /// <remarks>For internal use only.</remarks>
     [Obsolete("This static class/method is obsolete, use QSPREnvironment instance to access this instead.")]
-    public static void SendCustomMessage(object messageData, byte pluginTypes = 7, string pluginNames = "")
+    public static void SendCustomMessage(object messageData, byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
     {
       StaticMapper.GetDebugMessageObject(null).SendCustomMessage(messageData, pluginTypes, pluginNames);
     }
@@ -449,7 +449,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
       }
     }
 
-    static void ENV_DebugMessage_OnGenericParamMsg(string messageType, string id = "", string name = "", string value = "", string units = "", string lowerLimit = "", string upperLimit = "", byte pluginTypes = 7, string pluginNames = "")
+    static void ENV_DebugMessage_OnGenericParamMsg(string messageType, string id = "", string name = "", string value = "", string units = "", string lowerLimit = "", string upperLimit = "", byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
     {
       if (OnGenericParamMsg != null)
       {
@@ -457,7 +457,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
       }
     }
 
-    static void ENV_DebugMessage_OnGenericMsg(string messageType, GenericTestData data = null, byte pluginTypes = 7, string pluginNames = "")
+    static void ENV_DebugMessage_OnGenericMsg(string messageType, GenericTestData data = null, byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
     {
       if (OnGenericMsg != null)
       {
@@ -465,7 +465,7 @@ namespace RALNOZA.QTMDotNetKernelInterface
       }
     }
 
-    static void ENV_DebugMessage_OnCustomMsg(object messageData, byte pluginTypes = 7, string pluginNames = "")
+    static void ENV_DebugMessage_OnCustomMsg(object messageData, byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
     {
       if (OnCustomMsg != null)
       {

@@ -60,13 +60,13 @@ namespace RALNOZA.QTMDotNetKernelInterface
 
     #region DNetMessageEventHandler delegates
     [Obsolete("This static class/method is obsolete, use QSPREnvironment instance to access this instead.")]
-    public delegate void DotNetGenericMessageEventHandler(string messageType, GenericTestData data = null, byte pluginTypes = 7, string pluginNames = "");
+    public delegate void DotNetGenericMessageEventHandler(string messageType, GenericTestData data = null, byte pluginTypes = PluginTypes.ALL, string pluginNames = "");
   
     [Obsolete("This static class/method is obsolete, use QSPREnvironment instance to access this instead.")]
-    public delegate void DotNetGenericParamMessageEventHandler(string messageType, string id = "", string name = "", string value="", string units="", string lowerLimit="", string upperLimit="", byte pluginTypes = 7, string pluginNames = "");
+    public delegate void DotNetGenericParamMessageEventHandler(string messageType, string id = "", string name = "", string value="", string units="", string lowerLimit="", string upperLimit="", byte pluginTypes = PluginTypes.ALL, string pluginNames = "");
 
     [Obsolete("This static class/method is obsolete, use QSPREnvironment instance to access this instead.")]
-    public delegate void DotNetCustomMessageEventHandler(object messageData, byte pluginTypes = 7, string pluginNames = "");
+    public delegate void DotNetCustomMessageEventHandler(object messageData, byte pluginTypes = PluginTypes.ALL, string pluginNames = "");
     #endregion DotNetMessageEventHandler delegates
 
     #endregion DotNetMessageBroker related delegates

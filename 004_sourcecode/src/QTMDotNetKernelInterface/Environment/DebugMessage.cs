@@ -58,17 +58,17 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
 
         public void EndLogging()
         {
-            this.SendGenericMessage("OnEndLog", null, 7, "");
+            this.SendGenericMessage("OnEndLog", null, PluginTypes.ALL, "");
         }
 
         public void StartLogging()
         {
-            this.SendGenericMessage("OnStartLog", null, 7, "");
+            this.SendGenericMessage("OnStartLog", null, PluginTypes.ALL, "");
         }
 
         public void ClearGlobalTreeResult()
         {
-            this.SendGenericMessage("ClearGlobalTreeResult", null, 7, "");
+            this.SendGenericMessage("ClearGlobalTreeResult", null, PluginTypes.ALL, "");
         }
 
         public void Save(string debugWindowName, bool appendText)
@@ -208,7 +208,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
             }
         }
 
-        public void SendGenericMessage(string messageType, GenericTestData data = null, byte pluginTypes = 7, string pluginNames = "")
+        public void SendGenericMessage(string messageType, GenericTestData data = null, byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
         {
             if (this.OnGenericMsg != null)
             {
@@ -216,7 +216,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
             }
         }
 
-        public void SendGenericParamMessage(string messageType, string id = "", string name = "", string value = "", string units = "", string lowerLimit = "", string upperLimit = "", byte pluginTypes = 7, string pluginNames = "")
+        public void SendGenericParamMessage(string messageType, string id = "", string name = "", string value = "", string units = "", string lowerLimit = "", string upperLimit = "", byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
         {
             if (this.OnGenericParamMsg != null)
             {
@@ -224,7 +224,7 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
             }
         }
 
-        public void SendCustomMessage(object messageData, byte pluginTypes = 7, string pluginNames = "")
+        public void SendCustomMessage(object messageData, byte pluginTypes = PluginTypes.ALL, string pluginNames = "")
         {
             if (this.OnCustomMsg != null)
             {

@@ -66,11 +66,11 @@ namespace RALNOZA.QTMDotNetKernelInterface.Environment
     #endregion ToQTMMessageHandler delegates
 
     #region DNetMessageEventHandler delegates
-    public delegate void DotNetGenericMessageEventHandler(string messageType, GenericTestData data = null, byte pluginTypes = 7, string pluginNames = "");
+    public delegate void DotNetGenericMessageEventHandler(string messageType, GenericTestData data = null, byte pluginTypes = PluginTypes.ALL, string pluginNames = "");
   
-    public delegate void DotNetGenericParamMessageEventHandler(string messageType, string id = "", string name = "", string value="", string units="", string lowerLimit="", string upperLimit="", byte pluginTypes = 7, string pluginNames = "");
+    public delegate void DotNetGenericParamMessageEventHandler(string messageType, string id = "", string name = "", string value="", string units="", string lowerLimit="", string upperLimit="", byte pluginTypes = PluginTypes.ALL, string pluginNames = "");
 
-    public delegate void DotNetCustomMessageEventHandler(object messageData, byte pluginTypes = 7, string pluginNames = "");
+    public delegate void DotNetCustomMessageEventHandler(object messageData, byte pluginTypes = PluginTypes.ALL, string pluginNames = "");
     #endregion DotNetMessageEventHandler delegates
 
     #endregion DotNetMessageBroker related delegates
