@@ -80,12 +80,12 @@ namespace RALNOZA.QTMDotNetKernelInterface
                     if (thisRow[0].ToString().Trim() == testName.Trim() && thisRow[1].ToString().Trim() == userDefinedTestName.Trim())
                     {
                         ParamValue parameterRow = new ParamValue();
-                        ArrayList tempLowLimitList = new ArrayList();
-                        tempLowLimitList.Add(GetLimit(thisRow[3].ToString().Trim()));
-                        parameterRow.LL = (ArrayList)tempLowLimitList.Clone();//clone is important, otherwise the low and upper limit lists would share the same instance
-                        tempLowLimitList.Clear();
-                        tempLowLimitList.Add(GetLimit(thisRow[4].ToString().Trim()));
-                        parameterRow.UL = (ArrayList)tempLowLimitList.Clone();
+                        ArrayList tempLimitList = new ArrayList();
+                        tempLimitList.Add(GetLimit(thisRow[3].ToString().Trim()));
+                        parameterRow.LL = (ArrayList)tempLimitList.Clone();//clone is important, otherwise the low and upper limit lists would share the same instance
+                        tempLimitList.Clear();
+                        tempLimitList.Add(GetLimit(thisRow[4].ToString().Trim()));
+                        parameterRow.UL = (ArrayList)tempLimitList.Clone();
                         parameterRow.ParamName = thisRow[2].ToString().Trim();
                         parameterList.Add(parameterRow);
 
