@@ -58,8 +58,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     parameterchangedhandler = handler;
-                    ParameterChangedHandler value2 = (ParameterChangedHandler)System.Delegate.Combine(parameterchangedhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mParameterChangedHandler, value2, parameterchangedhandler);
+                    ParameterChangedHandler combined = (ParameterChangedHandler)System.Delegate.Combine(parameterchangedhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mParameterChangedHandler, combined, parameterchangedhandler);
                 }
                 while (handler != parameterchangedhandler);
             }
@@ -70,8 +70,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     parameterchangedhandler = handler;
-                    ParameterChangedHandler value2 = (ParameterChangedHandler)System.Delegate.Remove(parameterchangedhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mParameterChangedHandler, value2, parameterchangedhandler);
+                    ParameterChangedHandler remaining = (ParameterChangedHandler)System.Delegate.Remove(parameterchangedhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mParameterChangedHandler, remaining, parameterchangedhandler);
                 }
                 while (handler != parameterchangedhandler);
             }

@@ -20,8 +20,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     ttdsubmitClickHandler = handler;
-                    TTDSubmitClickHandler value2 = (TTDSubmitClickHandler)System.Delegate.Combine(ttdsubmitClickHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, value2, ttdsubmitClickHandler);
+                    TTDSubmitClickHandler combined = (TTDSubmitClickHandler)System.Delegate.Combine(ttdsubmitClickHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, combined, ttdsubmitClickHandler);
                 }
                 while (handler != ttdsubmitClickHandler);
             }
@@ -32,8 +32,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     ttdsubmitClickHandler = handler;
-                    TTDSubmitClickHandler value2 = (TTDSubmitClickHandler)System.Delegate.Remove(ttdsubmitClickHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, value2, ttdsubmitClickHandler);
+                    TTDSubmitClickHandler remaining = (TTDSubmitClickHandler)System.Delegate.Remove(ttdsubmitClickHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, remaining, ttdsubmitClickHandler);
                 }
                 while (handler != ttdsubmitClickHandler);
             }

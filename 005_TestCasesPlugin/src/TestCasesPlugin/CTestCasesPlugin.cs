@@ -120,8 +120,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     ttdsubmitClickHandler = handler;
-                    TTDSubmitClickHandler value2 = (TTDSubmitClickHandler)System.Delegate.Combine(ttdsubmitClickHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, value2, ttdsubmitClickHandler);
+                    TTDSubmitClickHandler combined = (TTDSubmitClickHandler)System.Delegate.Combine(ttdsubmitClickHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, combined, ttdsubmitClickHandler);
                 }
                 while (handler != ttdsubmitClickHandler);
             }
@@ -132,8 +132,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     ttdsubmitClickHandler = handler;
-                    TTDSubmitClickHandler value2 = (TTDSubmitClickHandler)System.Delegate.Remove(ttdsubmitClickHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, value2, ttdsubmitClickHandler);
+                    TTDSubmitClickHandler remaining = (TTDSubmitClickHandler)System.Delegate.Remove(ttdsubmitClickHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mTTDSubmitClickHandler, remaining, ttdsubmitClickHandler);
                 }
                 while (handler != ttdsubmitClickHandler);
             }
@@ -154,8 +154,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     loadtestplaneventhandler = handler;
-                    LoadTestPlanEventHandler value2 = (LoadTestPlanEventHandler)System.Delegate.Combine(loadtestplaneventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mLoadTestPlanEventHandler, value2, loadtestplaneventhandler);
+                    LoadTestPlanEventHandler combined = (LoadTestPlanEventHandler)System.Delegate.Combine(loadtestplaneventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mLoadTestPlanEventHandler, combined, loadtestplaneventhandler);
                 }
 
                 while (handler != loadtestplaneventhandler);
@@ -167,8 +167,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     loadtestplaneventhandler = handler;
-                    LoadTestPlanEventHandler value2 = (LoadTestPlanEventHandler)System.Delegate.Remove(loadtestplaneventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mLoadTestPlanEventHandler, value2, loadtestplaneventhandler);
+                    LoadTestPlanEventHandler remaining = (LoadTestPlanEventHandler)System.Delegate.Remove(loadtestplaneventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mLoadTestPlanEventHandler, remaining, loadtestplaneventhandler);
                 }
 
                 while (handler != loadtestplaneventhandler);
@@ -184,8 +184,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     sendmenumessageeventhandler = handler;
-                    SendMenuMessageEventHandler value2 = (SendMenuMessageEventHandler)System.Delegate.Combine(sendmenumessageeventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mSendMenuMessageEventHandler, value2, sendmenumessageeventhandler);
+                    SendMenuMessageEventHandler combined = (SendMenuMessageEventHandler)System.Delegate.Combine(sendmenumessageeventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mSendMenuMessageEventHandler, combined, sendmenumessageeventhandler);
                 }
 
                 while (handler != sendmenumessageeventhandler);
@@ -197,8 +197,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     sendmenumessageeventhandler = handler;
-                    SendMenuMessageEventHandler value2 = (SendMenuMessageEventHandler)System.Delegate.Remove(sendmenumessageeventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mSendMenuMessageEventHandler, value2, sendmenumessageeventhandler);
+                    SendMenuMessageEventHandler remaining = (SendMenuMessageEventHandler)System.Delegate.Remove(sendmenumessageeventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mSendMenuMessageEventHandler, remaining, sendmenumessageeventhandler);
                 }
 
                 while (handler != sendmenumessageeventhandler);
@@ -214,8 +214,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     testplancreatedeventhandler = handler;
-                    TestPlanCreatedEventHandler value2 = (TestPlanCreatedEventHandler)System.Delegate.Combine(testplancreatedeventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.mTestPlanCreatedEventHandler, value2, testplancreatedeventhandler);
+                    TestPlanCreatedEventHandler combined = (TestPlanCreatedEventHandler)System.Delegate.Combine(testplancreatedeventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.mTestPlanCreatedEventHandler, combined, testplancreatedeventhandler);
                 }
                 while (handler != testplancreatedeventhandler);
             }
@@ -226,8 +226,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     testplancreatedeventhandler = handler;
-                    TestPlanCreatedEventHandler value2 = (TestPlanCreatedEventHandler)System.Delegate.Remove(testplancreatedeventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.mTestPlanCreatedEventHandler, value2, testplancreatedeventhandler);
+                    TestPlanCreatedEventHandler remaining = (TestPlanCreatedEventHandler)System.Delegate.Remove(testplancreatedeventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.mTestPlanCreatedEventHandler, remaining, testplancreatedeventhandler);
                 }
                 while (handler != testplancreatedeventhandler);
             }
@@ -242,8 +242,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     testcasecreatedeventhandler = handle;
-                    TestCaseCreatedEventHandler value2 = (TestCaseCreatedEventHandler)System.Delegate.Combine(testcasecreatedeventhandler, value);
-                    handle = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, value2, testcasecreatedeventhandler);
+                    TestCaseCreatedEventHandler combined = (TestCaseCreatedEventHandler)System.Delegate.Combine(testcasecreatedeventhandler, value);
+                    handle = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, combined, testcasecreatedeventhandler);
                 }
                 while (handle != testcasecreatedeventhandler);
             }
@@ -254,8 +254,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     testcasecreatedeventhandler = handle;
-                    TestCaseCreatedEventHandler value2 = (TestCaseCreatedEventHandler)System.Delegate.Remove(testcasecreatedeventhandler, value);
-                    handle = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, value2, testcasecreatedeventhandler);
+                    TestCaseCreatedEventHandler remaining = (TestCaseCreatedEventHandler)System.Delegate.Remove(testcasecreatedeventhandler, value);
+                    handle = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, remaining, testcasecreatedeventhandler);
                 }
                 while (handle != testcasecreatedeventhandler);
             }
@@ -270,8 +270,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     requestserializedtestcaseeventhandler = handler;
-                    RequestSerializedTestCaseEventHandler value2 = (RequestSerializedTestCaseEventHandler)System.Delegate.Combine(requestserializedtestcaseeventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mRequestSerializedTestCaseEventHandler, value2, requestserializedtestcaseeventhandler);
+                    RequestSerializedTestCaseEventHandler combined = (RequestSerializedTestCaseEventHandler)System.Delegate.Combine(requestserializedtestcaseeventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mRequestSerializedTestCaseEventHandler, combined, requestserializedtestcaseeventhandler);
                 }
                 while (handler != requestserializedtestcaseeventhandler);
             }
@@ -282,8 +282,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     requestserializedtestcaseeventhandler = handler;
-                    RequestSerializedTestCaseEventHandler value2 = (RequestSerializedTestCaseEventHandler)System.Delegate.Remove(requestserializedtestcaseeventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mRequestSerializedTestCaseEventHandler, value2, requestserializedtestcaseeventhandler);
+                    RequestSerializedTestCaseEventHandler remaining = (RequestSerializedTestCaseEventHandler)System.Delegate.Remove(requestserializedtestcaseeventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mRequestSerializedTestCaseEventHandler, remaining, requestserializedtestcaseeventhandler);
                 }
                 while (handler != requestserializedtestcaseeventhandler);
             }
@@ -298,8 +298,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     sendTCSkipAPIBaseURLEventHandler = handler;
-                    SendTCSkipAPIBaseURLEventHandler value2 = (SendTCSkipAPIBaseURLEventHandler)System.Delegate.Combine(sendTCSkipAPIBaseURLEventHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mSendTCSkipAPIBaseURLEventHandler, value2, sendTCSkipAPIBaseURLEventHandler);
+                    SendTCSkipAPIBaseURLEventHandler combined = (SendTCSkipAPIBaseURLEventHandler)System.Delegate.Combine(sendTCSkipAPIBaseURLEventHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mSendTCSkipAPIBaseURLEventHandler, combined, sendTCSkipAPIBaseURLEventHandler);
                 }
 
                 while (handler != sendTCSkipAPIBaseURLEventHandler);
@@ -311,8 +311,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     sendTCSkipAPIBaseURLEventHandler = handler;
-                    SendTCSkipAPIBaseURLEventHandler value2 = (SendTCSkipAPIBaseURLEventHandler)System.Delegate.Remove(sendTCSkipAPIBaseURLEventHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mSendTCSkipAPIBaseURLEventHandler, value2, sendTCSkipAPIBaseURLEventHandler);
+                    SendTCSkipAPIBaseURLEventHandler remaining = (SendTCSkipAPIBaseURLEventHandler)System.Delegate.Remove(sendTCSkipAPIBaseURLEventHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mSendTCSkipAPIBaseURLEventHandler, remaining, sendTCSkipAPIBaseURLEventHandler);
                 }
 
                 while (handler != sendTCSkipAPIBaseURLEventHandler);
@@ -472,8 +472,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     gettestcaseseventhandler = handler;
-                    GetTestCasesEventHandler value2 = (GetTestCasesEventHandler)System.Delegate.Combine(gettestcaseseventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mGetTestCasesEventHandler, value2, gettestcaseseventhandler);
+                    GetTestCasesEventHandler combined = (GetTestCasesEventHandler)System.Delegate.Combine(gettestcaseseventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mGetTestCasesEventHandler, combined, gettestcaseseventhandler);
                 }
                 while (handler != gettestcaseseventhandler);
             }
@@ -484,8 +484,8 @@ namespace RALNOZA.QTMInterface
                 do
                 {
                     gettestcaseseventhandler = handler;
-                    GetTestCasesEventHandler value2 = (GetTestCasesEventHandler)System.Delegate.Remove(gettestcaseseventhandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref mGetTestCasesEventHandler, value2, gettestcaseseventhandler);
+                    GetTestCasesEventHandler remaining = (GetTestCasesEventHandler)System.Delegate.Remove(gettestcaseseventhandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref mGetTestCasesEventHandler, remaining, gettestcaseseventhandler);
                 }
                 while (handler != gettestcaseseventhandler);
             }
