@@ -237,27 +237,27 @@ namespace RALNOZA.QTMInterface
         {
             add
             {
-                TestCaseCreatedEventHandler handle = this.mTestCaseCreatedEventHandler;
+                TestCaseCreatedEventHandler handler = this.mTestCaseCreatedEventHandler;
                 TestCaseCreatedEventHandler testcasecreatedeventhandler;
                 do
                 {
-                    testcasecreatedeventhandler = handle;
+                    testcasecreatedeventhandler = handler;
                     TestCaseCreatedEventHandler combined = (TestCaseCreatedEventHandler)System.Delegate.Combine(testcasecreatedeventhandler, value);
-                    handle = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, combined, testcasecreatedeventhandler);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, combined, testcasecreatedeventhandler);
                 }
-                while (handle != testcasecreatedeventhandler);
+                while (handler != testcasecreatedeventhandler);
             }
             remove
             {
-                TestCaseCreatedEventHandler handle = this.mTestCaseCreatedEventHandler;
+                TestCaseCreatedEventHandler handler = this.mTestCaseCreatedEventHandler;
                 TestCaseCreatedEventHandler testcasecreatedeventhandler;
                 do
                 {
-                    testcasecreatedeventhandler = handle;
+                    testcasecreatedeventhandler = handler;
                     TestCaseCreatedEventHandler remaining = (TestCaseCreatedEventHandler)System.Delegate.Remove(testcasecreatedeventhandler, value);
-                    handle = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, remaining, testcasecreatedeventhandler);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.mTestCaseCreatedEventHandler, remaining, testcasecreatedeventhandler);
                 }
-                while (handle != testcasecreatedeventhandler);
+                while (handler != testcasecreatedeventhandler);
             }
         }
 
